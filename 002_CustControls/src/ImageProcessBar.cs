@@ -6,7 +6,8 @@
  * derives side and top margins from the knob image or the control height, and these fix
  * ProgressWidth and ProgressHeight. BtnRectangleChanged then centers the knob over ValueTemp's
  * share of that width, and the knob picture is chosen from ValueBtnImages by enabled, pressed and
- * hover state.
+ * hover state. Value and MaxValue are long, as the player's times in microseconds are; the
+ * windows use it under the name Dradalor.Controls.PlayProgressBar.
  */
 using System;
 using System.ComponentModel;
@@ -98,11 +99,11 @@ namespace CustControls
         /// The position shown on screen, clamped to MinValue..MaxValue. Every set moves the knob
         /// and repaints, even when the value is unchanged.
         /// </summary>
-        int _valueTemp = 0;
+        long _valueTemp = 0;
         /// <summary>
         /// 当前进度值的缓存
         /// </summary>
-        int ValueTemp
+        long ValueTemp
         {
             get { return _valueTemp; }
             set
@@ -125,7 +126,7 @@ namespace CustControls
         /// <summary>
         /// 需要显示的进度按钮
         /// </summary>
-        System.Drawing.Image ValueBtnImage
+        public System.Drawing.Image ValueBtnImage
         {
             get { return _valueBtnImage; }
             set
@@ -163,20 +164,21 @@ namespace CustControls
 
         /// <summary>
         /// 自控件绘制的背景图边缘到控件边缘的距离，可使控件达到立体感
+        /// The designer writes back the value it saw; SetElementOffset recomputes it on load.
         /// </summary>
-        public int ElementOffset_h { get { return _elementOffset_h; } set { } }
+        public int ElementOffset_X { get { return _elementOffset_h; } set { _elementOffset_h = value; } }
 
         /// <summary>
         /// Values of 0 or below become 1, which keeps the divisions by MaxValue in the knob and
         /// fill math away from zero.
         /// </summary>
-        int _maxValue = 100;
+        long _maxValue = 100;
         /// <summary>
         /// 当前进度值的最大值,最小为1
         /// </summary>
-        [Browsable(true), DefaultValue(100), Category("进度")]
+        [Browsable(true), DefaultValue(100L), Category("进度")]
         [Description("进度最大值")]
-        public int MaxValue
+        public long MaxValue
         {
             get { return _maxValue; }
             set
@@ -190,26 +192,26 @@ namespace CustControls
         /// <summary>
         /// Nothing here changes it, so it stays 0.
         /// </summary>
-        int _minValue = 0;
+        long _minValue = 0;
         /// <summary>
         /// 当前进度值的最小值
         /// </summary>
-        [Browsable(true), DefaultValue(0), Category("进度")]
+        [Browsable(true), DefaultValue(0L), Category("进度")]
         [Description("进度最小值")]
-        public int MinValue { get { return _minValue; } }
+        public long MinValue { get { return _minValue; } }
 
         /// <summary>
         /// The committed position. The setter clamps, and it copies into ValueTemp only when no
         /// drag is in progress, so an outside update does not pull the knob from under the mouse.
         /// It raises ValueChanged on every assignment, changed or not.
         /// </summary>
-        int _value = 0;
+        long _value = 0;
         /// <summary>
         /// 当前进度值,最大为MaxValue，最小为MinValue
         /// </summary>
-        [Browsable(true), DefaultValue(0), Category("进度")]
+        [Browsable(true), DefaultValue(0L), Category("进度")]
         [Description("当前进度值")]
-        public int Value
+        public long Value
         {
             get { return _value; }
             set
@@ -251,6 +253,23 @@ namespace CustControls
             }
         }
 
+        /// <summary>
+        /// The four knob pictures one by one; each lands in ValueBtnImages, created on first use.
+        /// </summary>
+        ControlImage KnobImages
+        {
+            get
+            {
+                if (ValueBtnImages == null)
+                    ValueBtnImages = new ControlImage();
+                return ValueBtnImages;
+            }
+        }
+        public Image ValueImageBtnDefault { get { return KnobImages.Default; } set { KnobImages.Default = value; } }
+        public Image ValueImageBtnOn { get { return KnobImages.MouseEnter; } set { KnobImages.MouseEnter = value; } }
+        public Image ValueImageBtnDown { get { return KnobImages.MouseDown; } set { KnobImages.MouseDown = value; } }
+        public Image ValueImageBtnDisabled { get { return KnobImages.Disabled; } set { KnobImages.Disabled = value; } }
+
         Color _valueBtnColor = Color.Red;
         /// <summary>
         /// 如果没有进度按钮需要的图片则渲染颜色
@@ -269,40 +288,40 @@ namespace CustControls
         /// </summary>
         public class ProgressDragValueChangedEventArgs : EventArgs
         {
-            int _newValue;
+            long _newValue;
             /// <summary>
             /// 进度拖动值改变事件构造函数
             /// </summary>
             /// <param name="value">新的进度值</param>
-            public ProgressDragValueChangedEventArgs(int value)
+            public ProgressDragValueChangedEventArgs(long value)
             {
                 _newValue = value;
             }
             /// <summary>
             /// 新的进度值
             /// </summary>
-            public int NewValue { get { return _newValue; } }
+            public long NewValue { get { return _newValue; } }
         }
         public delegate void DragValueChangedHandler(object sender, ProgressDragValueChangedEventArgs e);
-        Bitmap _progressBackImage = null;
+        Image _progressBackImage = null;
         /// <summary>
         /// 此进度条未完成部分的底图,尺寸为控件尺寸
         /// </summary>
         [Browsable(true), DefaultValue(true), Category("外形")]
         [Description("未完成的进度需要的图片")]
-        public Bitmap ProgressBackImage
+        public Image ProgressBackImage
         {
             get { return _progressBackImage; }
             set { _progressBackImage = value; }
         }
 
-        Bitmap _foreImage = null;
+        Image _foreImage = null;
         /// <summary>
         /// 进度条已胡成部分的底图，进度改变会在裁切此图片
         /// </summary>
         [Browsable(true), DefaultValue(true), Category("外形")]
         [Description("已完成的进度需要的图片")]
-        public Bitmap ForeImage
+        public Image ForeImage
         {
             get { return _foreImage; }
             set { _foreImage = value; }
@@ -387,12 +406,12 @@ namespace CustControls
         {
             if (ValueBtnImage != null)
             {
-                _valueBtnRectangle = new Rectangle(ProgressWidth * ValueTemp / MaxValue + _elementOffset_h - ValueBtnImage.Width / 2, 0,
+                _valueBtnRectangle = new Rectangle((int)(ProgressWidth * ValueTemp / MaxValue) + _elementOffset_h - ValueBtnImage.Width / 2, 0,
                  ValueBtnImage.Width, ValueBtnImage.Height);
             }
             else
             {
-                int x = ProgressWidth * ValueTemp / MaxValue + _elementOffset_h - this.Height / 2;
+                int x = (int)(ProgressWidth * ValueTemp / MaxValue) + _elementOffset_h - this.Height / 2;
                 _valueBtnRectangle = new Rectangle(x, 0,
                 this.Height, this.Height);
             }
@@ -402,7 +421,11 @@ namespace CustControls
         /// The last knob rectangle, used both for drawing and for the hover hit test.
         /// </summary>
         Rectangle _valueBtnRectangle;//进度按钮绘制位置
-        int _mouseDownValue = 0;
+        /// <summary>
+        /// Serialized by the designer; the next knob placement overwrites it.
+        /// </summary>
+        public Rectangle ValueBtnRectangle { get { return _valueBtnRectangle; } set { _valueBtnRectangle = value; } }
+        long _mouseDownValue = 0;
         int _mouseDownLocationX = 0;
         #region 方法
         protected override void OnEnabledChanged(EventArgs e)
@@ -498,17 +521,17 @@ namespace CustControls
                 {
                     if (ForeImage.Width < ProgressWidth)
                         e.Graphics.DrawImage(ForeImage, new Rectangle(_elementOffset_h, _elementOffset_v
-                                , ProgressWidth * ValueTemp / MaxValue, ProgressHeight));
+                                , (int)(ProgressWidth * ValueTemp / MaxValue), ProgressHeight));
                     else
                         e.Graphics.DrawImage(ForeImage, new Rectangle(_elementOffset_h, _elementOffset_v
-                                , ProgressWidth * ValueTemp / MaxValue, ProgressHeight), 0, 0,
-                                ProgressWidth * ValueTemp / MaxValue, ForeImage.Height, GraphicsUnit.Pixel);
+                                , (int)(ProgressWidth * ValueTemp / MaxValue), ProgressHeight), 0, 0,
+                                (int)(ProgressWidth * ValueTemp / MaxValue), ForeImage.Height, GraphicsUnit.Pixel);
                 }
                 else
                 {
                     // Also reached when ValueTemp is 0, where the width is 0 and nothing shows.
                     e.Graphics.FillRectangle(new SolidBrush(ForeColor), _elementOffset_h, _elementOffset_v
-                        , ProgressWidth * ValueTemp / MaxValue, ProgressHeight);
+                        , (int)(ProgressWidth * ValueTemp / MaxValue), ProgressHeight);
                 }
             }
             // The knob is drawn only while the pointer is inside the control, unless
