@@ -193,7 +193,7 @@ namespace PublicUntility
             {
                 if (File.Exists(PicPathStr[i]))
                 {
-                    PicArray[i] = new Bitmap(PicPathStr[i]);
+                    PicArray[i] = new Bitmap(new MemoryStream(File.ReadAllBytes(PicPathStr[i])));   //经流读取:Mono上GDI+不映射路径中的"\"
                 }
             }
             return true;

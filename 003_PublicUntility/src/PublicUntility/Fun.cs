@@ -148,7 +148,8 @@ namespace PublicUntility
             FrmWidth = System.Convert.ToInt32(xmlElement.GetAttribute("FrmWidth"));
             FrmHeight = System.Convert.ToInt32(xmlElement.GetAttribute("FrmHeight"));
 
-            TempBmp = KiCut(new Bitmap(skinImage), 0, 0, FrmWidth, FrmHeight);
+            // Read through a stream: GDI+ gets a path as written, and on Mono its "\" is not mapped.
+            TempBmp = KiCut(new Bitmap(new MemoryStream(File.ReadAllBytes(skinImage))), 0, 0, FrmWidth, FrmHeight);
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 using System;
-using ffPlayer;
+using static PublicUntility.ffPlayer;
 
 namespace PublicUntility
 {

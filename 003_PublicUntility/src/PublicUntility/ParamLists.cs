@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using ffPlayer;
+using static PublicUntility.ffPlayer;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -13,7 +13,6 @@ using System.Security.Cryptography;
 using LORMETO.Controls;
 using CustControls;
 using ProjectInfoManager;
-using LORMETO.Controls2;
 namespace PublicUntility
 {
     public static class ParamLists
@@ -257,7 +256,8 @@ namespace PublicUntility
             bool isVer, string[] type)
         {
             ControlImage controlImage = new ControlImage();
-            Image image = Image.FromFile(imageFilePath);
+            // Read through a stream: GDI+ gets a path as written, and on Mono its "\" is not mapped.
+            Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(imageFilePath)));
             if (image != null)
             {
                 Bitmap desBitmap = new Bitmap(imageWidth, imageHeight);
@@ -1164,7 +1164,7 @@ namespace PublicUntility
                         MediaItem _mediaitem = listitem[ij];
                         _mediaitem.FileName = TrimString(_mediaitem.FileName, Encoding.Unicode.GetByteCount(listitem[ij].FileName));
                         //Move the pointer
-                        IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt32() + _mediaitem.Cbsize * ii);
+                        IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt64() + _mediaitem.Cbsize * ii);
                         //First item of data transfer, and then out of the CLR memory structure, in the heap of unmanaged memory block
                         Marshal.StructureToPtr(_mediaitem, pTemp, false);
                     }
@@ -1305,7 +1305,7 @@ namespace PublicUntility
         public static MediaItem getItem(int ArrayIndex)
         {
             MediaItem mc;
-            IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt32() + Marshal.SizeOf(typeof(MediaItem)) * ArrayIndex);
+            IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt64() + Marshal.SizeOf(typeof(MediaItem)) * ArrayIndex);
             mc = (MediaItem)Marshal.PtrToStructure(pTemp, typeof(MediaItem));
             return mc;
         }
@@ -1320,7 +1320,7 @@ namespace PublicUntility
                 {
                     continue;
                 }
-                IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt32() + Marshal.SizeOf(typeof(MediaItem)) * i);
+                IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt64() + Marshal.SizeOf(typeof(MediaItem)) * i);
                 MediaItem mc = (MediaItem)Marshal.PtrToStructure(pTemp, typeof(MediaItem));
                 mediaItem.MediaStartPos = mc.MediaStartPos;
                 mediaItem.MediaEndPos = mc.MediaEndPos;
@@ -1363,7 +1363,7 @@ namespace PublicUntility
                 {
                     continue;
                 }
-                IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt32() + Marshal.SizeOf(typeof(MediaItem)) * i);
+                IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt64() + Marshal.SizeOf(typeof(MediaItem)) * i);
                 MediaItem mc = (MediaItem)Marshal.PtrToStructure(pTemp, typeof(MediaItem));
                 mediaItem.MediaStartPos = mc.MediaStartPos;
                 mediaItem.MediaEndPos = mc.MediaEndPos;
@@ -1521,7 +1521,7 @@ namespace PublicUntility
                 {
                     return ResultFilePath;
                 }
-                Image oldimage = Image.FromFile(ResourcePicturePath);
+                Image oldimage = Image.FromStream(new MemoryStream(File.ReadAllBytes(ResourcePicturePath)));
                 MemoryStream _tempStream = new MemoryStream();
                 //Convert to the selected format 
                 oldimage.Save(_tempStream, newFormat);

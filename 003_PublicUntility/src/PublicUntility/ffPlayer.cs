@@ -29,11 +29,26 @@ namespace PublicUntility
             _4__3 = 2
         }
 
+        /// <summary>
+        /// Each mode is also read under other names (NOT_MODEL/Simple/Video, MIX_MODEL, SLIDE_MODEL/Slides and
+        /// FFPLAYER_FLV/FLE/FROM_READ_SWF, the slide mode's one-FLV-per-item output). For a value with several
+        /// names Mono prints the one its binary search over the names, kept in declared order, lands on: this
+        /// order makes the three print Single, Merge and Slide, the names PlayListView and Converts compare.
+        /// </summary>
         public enum Video_State
         {
-            Single,   //视频播放单个模式
-            Merge,  //视频播放合并模式
-            Slide //视频滑梯模式
+            NOT_MODEL,
+            Simple = NOT_MODEL,
+            Single = NOT_MODEL,   //视频播放单个模式
+            Video = NOT_MODEL,
+            MIX_MODEL,
+            Merge = MIX_MODEL,  //视频播放合并模式
+            SLIDE_MODEL,
+            Slides = SLIDE_MODEL,
+            Slide = SLIDE_MODEL, //视频滑梯模式
+            FFPLAYER_FLV = SLIDE_MODEL,
+            FLE = SLIDE_MODEL,
+            FROM_READ_SWF = SLIDE_MODEL
         }
 
         public enum RotateAngles
@@ -54,7 +69,7 @@ namespace PublicUntility
 
         public enum Effects_3D
         {
-            Turn_off_3D_Effect,
+            Effect_3d_Disable,
             Red_Blue = 1071,
             Green_Red = 1072,
             Yellow_Blue = 1073
@@ -65,7 +80,13 @@ namespace PublicUntility
         {
             Default,  //默认状态
             Playing,  //播放状态
-            Pauseed   //暂停状态
+            Pauseed,   //暂停状态
+            PLAYSTATUS_STOP = Default,
+            PLAYSTATUS_PLAY = Playing,
+            PLAYSTATUS_PAUSE = Pauseed,
+            Player_Stop = Default,
+            Player_Start = Playing,
+            Player_Pause = Pauseed
 
         }
 
@@ -415,7 +436,11 @@ namespace PublicUntility
             WATERMARK_FLAG_PROCESSING = 2, //正在应用中
             WATERMARK_FLAG_CHANGE_AREA = 4, //选择的水印区域变化（boxchange mark）
             WATERMARK_FLAG_CHANGE_IMAGE = 8, //选择的水印图片变化（水印区域的尺寸可以不变）
-            WATERMARK_FLAG_CHANGE_ALL = (WATERMARK_FLAG_CHANGE_AREA | WATERMARK_FLAG_CHANGE_IMAGE)   //正常编码水印所有信息，都变化
+            WATERMARK_FLAG_CHANGE_ALL = (WATERMARK_FLAG_CHANGE_AREA | WATERMARK_FLAG_CHANGE_IMAGE),   //正常编码水印所有信息，都变化
+            wf_Rect = WATERMARK_FLAG_CHANGE_AREA, //水印区域或透明度变化
+            wf_Water_type = WATERMARK_FLAG_CHANGE_IMAGE, //水印类型（无/图片/文本）或内容变化
+            wf_Rotate = 16, //水印旋转或翻转变化
+            WATERMARK_SET_VIEWTYPE = 32 //视频显示类型变化
 
         }
 
@@ -423,7 +448,10 @@ namespace PublicUntility
         {
             WATERMARK_TYPE_NONE,  //没有水印
             WATERMARK_TYPE_IMAGE,  //图片水印
-            WATERMARK_TYPE_TEXT   //文本水印
+            WATERMARK_TYPE_TEXT,   //文本水印
+            it_None = WATERMARK_TYPE_NONE,
+            it_Image = WATERMARK_TYPE_IMAGE,
+            it_Text = WATERMARK_TYPE_TEXT
         }
 
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Unicode)]

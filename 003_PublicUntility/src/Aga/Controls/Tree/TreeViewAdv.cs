@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Media;
 using LORMETO.Controls;
 using System.IO.Ports;
-using LORMETO.Controls2;
 using ProjectInfoManager;
 using LORMETO.FaceManager; 
 
