@@ -4,7 +4,9 @@ using System.Runtime.InteropServices; // DllImport
 
 namespace ProjectInfoManager
 {
-	public static class ProjectInfoStruct
+	// Abstract rather than static so that the program's RegistInfo can derive from it and use its
+	// declarations under its own name; it still has no instances.
+	public abstract class ProjectInfoStruct
 	{
         #region   Native Functions
 		[DllImport("reglib.dll", EntryPoint="_checkRegCode@4")]

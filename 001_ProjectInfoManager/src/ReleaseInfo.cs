@@ -15,6 +15,8 @@ namespace ProjectInfoManager
 		*/
 		public  static string EvreTix="0071011701230101011201110092011101050122";
 		public  static string lanvoVex="008901110077010101140090008800700111010301240104008301140106012101040120007601110113012401100114011901070123";
+		// The registration reads the product code under this name.
+		public static string wEbCAmFORwiN { get { return lanvoVex; } }
 
 
 		/*

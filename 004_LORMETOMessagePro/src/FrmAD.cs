@@ -67,7 +67,8 @@ namespace LORMETO.MessagePro
             this.pnlBottom.Controls.Add(this.chkDisable);
             this.pnlBottom.Controls.Add(this.btnClose);
             this.pnlBottom.Dock = DockStyle.Bottom;
-            this.pnlBottom.Height = 40;
+            this.pnlBottom.Location = new Point(0, 160);
+            this.pnlBottom.Size = new Size(390, 40);
             this.pnlBottom.Name = "pnlBottom";
             // 
             // chkDisable

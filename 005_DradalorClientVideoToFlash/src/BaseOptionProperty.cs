@@ -35,6 +35,8 @@ namespace Dradalor.Client.VideoToFlash
 
         public enum PlayTimeStyle
         {
+            // The writers name player option 0 None; declared first so that Mono prints ShowBoth.
+            None = ShowBoth,
             ShowBoth = 0,
             CurrentTime = 1,
             MovieTime = 2,

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using ShowMessage;
+using static LORMETO.MessagePro.ShowMessage;
 using System.Diagnostics;
 using System.Drawing;
 using System.Threading;
@@ -15,7 +15,7 @@ using System.Drawing.Imaging;
 using Dradalor.Controls;
 using PublicUntility;
 using System.Data;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 
 namespace Dradalor.Client.VideoToFlash
 {
@@ -1008,7 +1008,7 @@ namespace Dradalor.Client.VideoToFlash
                     mediaCount = mediaCount - 1;
                     continue;
                 }
-                IntPtr curPos = new IntPtr((int)mediaItemInfo + (mediaInfoArr[i].Cbsize) * index);
+                IntPtr curPos = new IntPtr((long)mediaItemInfo + (mediaInfoArr[i].Cbsize) * index);
                 totalVideoTime += mediaInfoArr[i].MediaEndPos - mediaInfoArr[i].MediaStartPos;
                 Marshal.StructureToPtr(mediaInfoArr[i], curPos, false);
                 index++;
@@ -1054,7 +1054,7 @@ namespace Dradalor.Client.VideoToFlash
                         mediaInfoArr[i][j].FadeOut_length = 0;
                         mediaInfoArr[i][j].Video_FadeOut_len = 0;
                     }
-                    IntPtr curPos = new IntPtr((int)mediaItemInfo + (mediaInfoArr[i][j].Cbsize) * sum);
+                    IntPtr curPos = new IntPtr((long)mediaItemInfo + (mediaInfoArr[i][j].Cbsize) * sum);
                     totalVideoTime += mediaInfoArr[i][j].MediaEndPos - mediaInfoArr[i][j].MediaStartPos;
                     if (totalVideoTime >= upTime)
                     {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CustControls;
 using ProFile.Controls;
 using PublicUntility;
+using LORMETO.MessagePro;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 

@@ -6,7 +6,6 @@ using Dradalor.Controls;
 using System.Threading;
 using CustControls;
 using Microsoft.Win32;
-using VideoToFlash.Flash;
 using System.Security.Permissions;   //用于加载flash3
 using System.Runtime.InteropServices;//用于加载flash3
 

@@ -9,9 +9,8 @@ using System.Xml;
 using System.Runtime.InteropServices;
 using LORMETO.Controls;
 using PublicUntility;
-using Database;
 using CustControls;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 using Microsoft.Win32;
 using System.ComponentModel;
 using System.Threading;
@@ -20,7 +19,6 @@ using System.Security.Permissions;
 namespace Dradalor.Client.VideoToFlash
 {
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
-    [ComVisible(true)]
     public partial class Customize : CustControls.FormBase
     {
         public List<ProFile.Controls.ProfilesForm.TagConfigItem> CusConfig { get { return _CusConfig; } set { _CusConfig = value; } }

@@ -6,13 +6,10 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 
 using CustControls;
-using JSFL;
 using AxShockwaveFlashObjects;
-using ProFile;
 using ProFile.Controls;
 using LORMETO.Controls;
-using LORMETO.MessagePro.CtlManager;
-using LORMETO.Controls2;
+using LORMETO.MessagePro;
 
 namespace Dradalor.Client.VideoToFlash
 {
@@ -391,8 +388,6 @@ namespace Dradalor.Client.VideoToFlash
 
             }
         }
-
-        bool isSetResolution = false;
 
         private void Width_NumeUpDown_ValueChanged(object sender, EventArgs e)
         {

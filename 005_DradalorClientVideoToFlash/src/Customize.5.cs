@@ -7,8 +7,6 @@ namespace Dradalor.Client.VideoToFlash
     using LORMETO.FaceManager;
     using LORMETO.MessagePro;
     using ProFile.Controls;
-    using ProFile.Controls.Contorl;
-    using ProFile.XMLInfo;
     using System;
     using System.Windows.Forms;
 
@@ -118,13 +116,13 @@ namespace Dradalor.Client.VideoToFlash
 
         private void Decorate_TextChange_IB_Click(object sender, EventArgs e)
         {
-            System.Drawing.Font font = base.GetFontByDialog(this.lbl_DecorateVisible.Font);
+            System.Drawing.Font font = this.GetFontByDialog(this.lbl_DecorateVisible.Font);
             if (font != null)
             {
                 videoCurrUsedDecorateOption.FileType = 4;
                 videoCurrUsedDecorateOption.FontName = font.Name;
                 videoCurrUsedDecorateOption.FontSize = int.Parse(Math.Ceiling(double.Parse(font.Size.ToString())).ToString());
-                videoCurrUsedDecorateOption.FontStyle = base.GetTextStr(font);
+                videoCurrUsedDecorateOption.FontStyle = this.GetTextStr(font);
                 this.lbl_DecorateVisible.Font = font;
                 this.Decorate_Text_TextBox.Font = font;
                 this.SaveTextData();
@@ -434,7 +432,7 @@ namespace Dradalor.Client.VideoToFlash
 
         private void Head_ContectChanged_IB_Click(object sender, EventArgs e)
         {
-            System.Drawing.Font font = base.GetFontByDialog(this.lbl_HeadVisile.Font);
+            System.Drawing.Font font = this.GetFontByDialog(this.lbl_HeadVisile.Font);
             if (font != null)
             {
                 string fontStyle = "";
@@ -675,7 +673,7 @@ namespace Dradalor.Client.VideoToFlash
 
         private void Tail_Content_IB_Click(object sender, EventArgs e)
         {
-            System.Drawing.Font font = base.GetFontByDialog(this.lbl_TailVisile.Font);
+            System.Drawing.Font font = this.GetFontByDialog(this.lbl_TailVisile.Font);
             if (font != null)
             {
                 string fontStyle = "";

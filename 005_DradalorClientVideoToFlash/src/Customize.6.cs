@@ -1,7 +1,5 @@
 using Dradalor.Controls;
-using Dradalor.Controls.Exnteds;
-using Dradalor.Business.BusinessLogic.Segment;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -110,7 +108,7 @@ namespace Dradalor.Client.VideoToFlash
             TempPlayOption.BigPlayBtnHeight = videoCurrUsedPlayOption.BigPlayBtnHeight = 20;
             TempPlayOption.isSkipwatermark = videoCurrUsedPlayOption.isSkipwatermark = 0;
             TempPlayOption.isSkipadvert = videoCurrUsedPlayOption.isSkipadvert = 0;
-            TempPlayOption.HideDelay = videoCurrUsedPlayOption.HideDelay = (double)baseProperty.HideDelay;
+            TempPlayOption.HideDelay = videoCurrUsedPlayOption.HideDelay = baseProperty.HideDelay;
             TempPlayOption.FrameRate = videoCurrUsedPlayOption.FrameRate = videoConverOption.frame_den / videoConverOption.frame_num;
             if (videoCurrUsedGenerateOption.swfType == 2)
             {

@@ -11,13 +11,11 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using Dradalor.Controls;
 using PublicUntility;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
+using FontStyle = System.Drawing.FontStyle;
 using Microsoft.Win32;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
-using Dradalor.MessagePro;
-using Dradalor.BizLogic.BLFactory;
-using Dradalor.BizLogic.BLProject;
 using CustControls;
 
 namespace Dradalor.Client.VideoToFlash

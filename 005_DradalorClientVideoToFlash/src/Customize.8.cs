@@ -14,7 +14,7 @@ using CustControls;
 using LORMETO.FaceManager;
 using LORMETO.MessagePro;
 using ProFile.Controls;
-using ProFile.Controls.ProfilesForm;
+using static ProFile.Controls.ProfilesForm;
 using PublicUntility;
 
 namespace Dradalor.Client.VideoToFlash

@@ -14,7 +14,7 @@ using Dradalor.Controls;
 using LORMETO.MessagePro;
 using LORMETO.FaceManager;
 using PublicUntility;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 
 namespace Dradalor.Client.VideoToFlash
 {

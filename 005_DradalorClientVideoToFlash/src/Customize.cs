@@ -11,9 +11,6 @@ using System.Runtime.InteropServices;
 
 using PublicUntility;
 using LORMETO.FaceManager;
-using LORMETO.FaceManager.FaceManagerLog;
-using Dradalor.Client.VideoToFlash.FacterManager;
-using Dradalor.Client.VideoToFlash.ConvertFormat;
 using CustControls;
 using Dradalor.Controls;
 

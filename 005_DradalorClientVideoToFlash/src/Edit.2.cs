@@ -9,8 +9,6 @@ using CustControls;
 using AxShockwaveFlashObjects;
 using Dradalor.Controls;
 using ProjectInfoManager;
-using Dradalor.MessageBox;
-using LORMETO.MessageBox;
 
 
 namespace Dradalor.Client.VideoToFlash

@@ -4,7 +4,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Dradalor.Controls;
 using PublicUntility;
-using ShowMessage;
+using static LORMETO.MessagePro.ShowMessage;
 
 namespace Dradalor.Client.VideoToFlash
 {

@@ -17,7 +17,7 @@ using CustControls;
 
 using PublicUntility;
 using Dradalor.Controls;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 using Dradalor.Client.VideoToFlash.Properties;
 #endregion
 
@@ -228,14 +228,14 @@ namespace Dradalor.Client.VideoToFlash
             // ARGB value, cast to int for Color.FromArgb and back from ToArgb.
             FontDialog fd = new FontDialog();
             fd.ShowColor = true;
-            fd.Font = new Font(textinfo.fontName, textinfo.fontSize, textinfo.fontStyle);
+            fd.Font = new Font(textinfo.fontName, textinfo.fontSize, (System.Drawing.FontStyle)textinfo.fontStyle);
             fd.Color = Color.FromArgb((int)textinfo.fontColor);
             if (DialogResult.OK == fd.ShowDialog())
             {
                 textinfo.fontName = fd.Font.Name;
                 // The size is truncated to whole points, e.g. 10.5 becomes 10.
                 textinfo.fontSize = (int)fd.Font.Size;
-                textinfo.fontStyle = fd.Font.Style;
+                textinfo.fontStyle = (PublicUntility.ffPlayer.FontStyle)fd.Font.Style;
                 textinfo.fontColor = (uint)fd.Color.ToArgb();
                 info.watermartType = Water_Type.it_Text;
                 info.fontInfo = textinfo;

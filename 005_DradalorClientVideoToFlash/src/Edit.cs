@@ -1,14 +1,9 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Axis.FFUtil.videoToFlash;
 using PublicUntility;
-using PublicUntility.ffPlayer;
-using System.Data.SQLite;
-using Axis.FFUtil;
+using static PublicUntility.ffPlayer;
 using CustControls;
-using MsgBox;
 using Dradalor.Controls;
-using Dradalor.MessagePro;
 using System.Web;
 
 namespace Dradalor.Client.VideoToFlash
@@ -23,7 +18,6 @@ namespace Dradalor.Client.VideoToFlash
       
         const int MSG_RENDER_END = 2026;
         const int MSG_CROP_CHANGE = 2027;
-        const int WM_SIZE = 5;
 
         const int MSG_WATERMARK_CHANGE = 2028;
         /// <summary>

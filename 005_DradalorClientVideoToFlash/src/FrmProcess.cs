@@ -18,9 +18,9 @@ namespace Dradalor.Client.VideoToFlash
         public FrmProcess()
         {
             InitializeComponent();
-            // Image.FromFile throws if the file is missing and keeps the file open while the image
-            // lives.
-            this.picMain.Image = Image.FromFile(Application.StartupPath + "\\skins\\default\\" + this.Name + ".gif");
+            // Throws if the file is missing. Read through a stream: GDI+ gets a path as written, and on
+            // Mono its "\" is not mapped.
+            this.picMain.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Application.StartupPath + "\\skins\\default\\" + this.Name + ".gif")));
             this.picMain.Location = new Point(0, 0);
             // picMain is set to AutoSize, so it already has the image's dimensions, and the form
             // copies them.

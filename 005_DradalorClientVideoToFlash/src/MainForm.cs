@@ -11,15 +11,14 @@ using System.Windows.Forms;
 using System.Linq;
 using Aga.Controls.Tree;
 using CustControls;
-using CustControls.Tree;
 using Dradalor.Controls;
 using ProFile.Controls;
 using ProjectInfoManager;
 using PublicUntility;
-using PublicUntility.PublicType;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 using PublicUntility.Tree;
 using LORMETO.Controls;
+using LORMETO.MessagePro;
 
 namespace Dradalor.Client.VideoToFlash
 { 
@@ -1135,7 +1134,7 @@ namespace Dradalor.Client.VideoToFlash
 
         #region 方法
 
-        private void SetButtonSelect(ImageButton button)
+        private void SetButtonSelect(CustControls.ImageButton button)
         {
             Single_IB.Selected = false;
             Merge_IB.Selected = false;

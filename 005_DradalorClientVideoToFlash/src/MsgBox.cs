@@ -4,6 +4,7 @@
  * ShowDialog is ignored.
  */
 using System.Windows.Forms;
+using LORMETO.MessagePro;
 
 namespace Dradalor.Client.VideoToFlash
 {

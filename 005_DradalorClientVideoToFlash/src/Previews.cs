@@ -1,8 +1,8 @@
 using CustControls;
 using Dradalor.Controls;
 using PublicUntility;
-using PublicUntility.ffPlayer;
-using ShowMessage;
+using static PublicUntility.ffPlayer;
+using static LORMETO.MessagePro.ShowMessage;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

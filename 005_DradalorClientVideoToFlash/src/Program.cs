@@ -9,7 +9,7 @@ using PublicUntility;
 using ProjectInfoManager;
 using ProFile.Controls;
 using LORMETO.FaceManager;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 using LORMETO.MessagePro;
 #endregion
 

@@ -13,6 +13,7 @@ using System.Diagnostics;
 using CustControls;
 using ProjectInfoManager;
 using PublicUntility;
+using LORMETO.MessagePro;
 using System.Web;
 using System.Web.Security;
 

@@ -1,0 +1,111 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using System.Xml;
+using Dradalor.Client.VideoToFlash;
+using Dradalor.Controls;
+using LORMETO.FaceManager;
+using Xunit;
+
+namespace VideoToFlash.Tests
+{
+    /// <summary>
+    /// The program reads its data at Application.StartupPath, which Mono takes from the command
+    /// line's first argument (here the test host's folder). Use() points it at the test output
+    /// folder, where the program's data is copied.
+    /// </summary>
+    internal static class StartFolder
+    {
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        public static string Use()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            if (Application.StartupPath != folder && Type.GetType("Mono.Runtime") != null)
+            {
+                mono_runtime_set_main_args(1, new[] { Path.Combine(folder, "VideoToFlash.exe") });
+            }
+            return Application.StartupPath;
+        }
+    }
+
+    public class FaceTests
+    {
+        private static string UseProgramData(string language)
+        {
+            string folder = StartFolder.Use();
+            FaceOption.SetInfo("Default", language);
+            FaceOption.LoadLanguages(folder + "\\lang");
+            FaceOption.LoadSkins(folder + "\\skins");
+            return folder;
+        }
+
+        private static Size SkinSize(string folder, string formName)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(folder, "skins", "default", formName + ".xml"));
+            XmlElement item = (XmlElement)doc.SelectSingleNode("/Skin/Item");
+            return new Size(int.Parse(item.GetAttribute("FrmWidth")), int.Parse(item.GetAttribute("FrmHeight")));
+        }
+
+        private static void AssertSkinned(Form form, Size skinSize)
+        {
+            form.PerformLayout();
+            Assert.Equal(skinSize, form.Size);
+            Control picMain = form.Controls["pic_main"];
+            Assert.Equal(form.ClientRectangle, picMain.Bounds);
+            foreach (Control control in picMain.Controls)
+            {
+                Assert.True(picMain.ClientRectangle.Contains(control.Bounds), control.Name + " " + control.Bounds);
+            }
+        }
+
+        [Fact]
+        public void WindowHandedToFaceOptionTakesItsSkinSizeAndPicMainCoversIt()
+        {
+            string folder = UseProgramData("lang");
+
+            using (About about = new About())
+            {
+                AssertSkinned(about, SkinSize(folder, "About"));
+                NewImageButton close = (NewImageButton)about.Controls.Find("Close_IB", true)[0];
+                Assert.Equal(new Size(30, 26), close.NormalImage.Size);
+                Assert.NotNull(close.DisabledImage);
+            }
+            using (Option option = new Option())
+            {
+                AssertSkinned(option, SkinSize(folder, "Option"));
+            }
+        }
+
+        [Fact]
+        public void CaptionOfTheLanguageFileReachesTheControlItNames()
+        {
+            string folder = UseProgramData("lang");
+            string languages = Path.Combine(Path.GetTempPath(), "facetests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(languages);
+            try
+            {
+                File.WriteAllText(Path.Combine(languages, "de_de.lan"),
+                    "About.Title_Label.Caption=Info\r\nAbout.Support_Label.Caption=Hilfe:\r\n");
+                FaceOption.LoadLanguages(languages);
+                FaceOption.SetInfo("Default", "de_de");
+
+                using (About about = new About())
+                {
+                    Assert.Equal("Info", about.Controls.Find("Title_Label", true)[0].Text);
+                    Assert.Equal("Hilfe:", about.Controls.Find("Support_Label", true)[0].Text);
+                    Assert.Equal("HomePage:", about.Controls.Find("HomePage_Label", true)[0].Text);
+                }
+            }
+            finally
+            {
+                UseProgramData("lang");
+                Directory.Delete(languages, true);
+            }
+        }
+    }
+}
