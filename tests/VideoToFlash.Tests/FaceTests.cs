@@ -11,27 +11,6 @@ using Xunit;
 
 namespace VideoToFlash.Tests
 {
-    /// <summary>
-    /// The program reads its data at Application.StartupPath, which Mono takes from the command
-    /// line's first argument (here the test host's folder). Use() points it at the test output
-    /// folder, where the program's data is copied.
-    /// </summary>
-    internal static class StartFolder
-    {
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
-        public static string Use()
-        {
-            string folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-            if (Application.StartupPath != folder && Type.GetType("Mono.Runtime") != null)
-            {
-                mono_runtime_set_main_args(1, new[] { Path.Combine(folder, "VideoToFlash.exe") });
-            }
-            return Application.StartupPath;
-        }
-    }
-
     public class FaceTests
     {
         private static string UseProgramData(string language)
