@@ -266,7 +266,7 @@ namespace Dradalor.Client.VideoToFlash
             {
                 if (!Directory.Exists(ParamLists.ConvertPath))
                     Directory.CreateDirectory(ParamLists.ConvertPath);
-                Process.Start("explorer.exe", ParamLists.ConvertPath);
+                Process.Start("explorer.exe", "\"" + ParamLists.ConvertPath + "\"");
             }
         }
 
@@ -546,7 +546,7 @@ namespace Dradalor.Client.VideoToFlash
         private void Choose_IB_Click(object sender, EventArgs e)
         {
             if (Directory.Exists(ParamLists.PhotoSavePath))
-                Process.Start("explorer.exe", ParamLists.PhotoSavePath);
+                Process.Start("explorer.exe", "\"" + ParamLists.PhotoSavePath + "\"");
         }
 
         private void Register_Button_Click(object sender, EventArgs e)
@@ -562,7 +562,7 @@ namespace Dradalor.Client.VideoToFlash
 
         private void Purchase_Button_Click(object sender, EventArgs e)
         {
-            Process.Start(BuyInfo.getBuyNowUrl(true));
+            Process.Start("Iexplore.exe", BuyInfo.getBuyNowUrl(true));
         }
 
         private void Next_IB_Click(object sender, EventArgs e)
@@ -1598,17 +1598,17 @@ namespace Dradalor.Client.VideoToFlash
 
         private void Help_MenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(ProjectInfoManager.ReleaseInfo.ProductHelp + "#from=" + ProjectInfoManager.ReleaseInfo.LinkID);
+            Process.Start("Iexplore.exe", ProjectInfoManager.ReleaseInfo.ProductHelp + "#from=" + ProjectInfoManager.ReleaseInfo.LinkID);
         }
 
         private void Support_MenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(ProjectInfoManager.ReleaseInfo.SupportURL + "#from=" + ProjectInfoManager.ReleaseInfo.LinkID);
+            Process.Start("Iexplore.exe", ProjectInfoManager.ReleaseInfo.SupportURL + "#from=" + ProjectInfoManager.ReleaseInfo.LinkID);
         }
 
         private void Homepage_MenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(ProjectInfoManager.ReleaseInfo.ProductPage + "#from=" + ProjectInfoManager.ReleaseInfo.LinkID);
+            Process.Start("Iexplore.exe", ProjectInfoManager.ReleaseInfo.ProductPage + "#from=" + ProjectInfoManager.ReleaseInfo.LinkID);
         }
 
         private void About_MenuItem_Click(object sender, EventArgs e)

@@ -1526,7 +1526,9 @@ namespace PublicUntility
                 //Convert to the selected format 
                 oldimage.Save(_tempStream, newFormat);
                 Image PngImage = Image.FromStream(_tempStream);
-                PngImage.Save(ResultFilePath);
+                // through a managed stream: under Mono, GDI+ takes a path with backslashes as one file name
+                using (FileStream resultStream = File.Create(ResultFilePath))
+                    PngImage.Save(resultStream, newFormat);
                 return ResultFilePath;
             }
             catch (Exception ex)
