@@ -1493,7 +1493,7 @@ namespace Dradalor.Client.VideoToFlash
 			this.Tab3DEffectBtn.Click += new global::System.EventHandler(this.Tab3DEffectBtn_Click);
 			this.ImgPreList.BackColor = global::System.Drawing.Color.DarkRed;
 			this.ImgPreList.CanDelete = false;
-			this.ImgPreList.ElementImgSize = new global::System.Drawing.Size(0, 0);
+			this.ImgPreList.ElementImgSize = new global::System.Drawing.Size(48, 36);
 			this.ImgPreList.ElementSpacing = 4;
 			this.ImgPreList.ItemInfo = null;
 			this.ImgPreList.Location = new global::System.Drawing.Point(67, 30);

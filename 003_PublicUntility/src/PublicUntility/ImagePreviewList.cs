@@ -264,7 +264,7 @@ namespace PublicUntility
         {
             // Loads the file and scales it to the element size; the thumbnail is a separate image,
             // so the source can be disposed at once. The abort callback always returns false.
-            Bitmap source = new Bitmap(fileName);
+            Bitmap source = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(fileName)));   // through a stream: on Mono GDI+ does not map the "\" in paths
             Image targenImage = source.GetThumbnailImage(ElementImgSize.Width, ElementImgSize.Height,
                                                      () => { return false; }, IntPtr.Zero);
             source.Dispose();

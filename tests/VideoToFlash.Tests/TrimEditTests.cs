@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using Dradalor.Client.VideoToFlash;
+using PublicUntility;
+using Xunit;
+using static PublicUntility.ffPlayer;
+
+namespace VideoToFlash.Tests
+{
+    public class TrimEditTests
+    {
+        /// <summary>Opens the main window and adds one video the way AddVideo_IB does after its file dialog.</summary>
+        private static MainForm OpenWithVideo(params string[] paths)
+        {
+            MainForm main = new MainForm();
+            main.Show();
+            PlayListView list = Ui.Get<PlayListView>(main, "playListView");
+            Thread worker = new Thread(() => Ui.Call(main, "AddMediaItem", (object)paths));
+            worker.Start();
+            Assert.True(Ui.PumpUntil(() => !worker.IsAlive && list.ItemsList.Count(i => paths.Contains(i.ItemConfigInfo.MediaItemInfo.FileName)) == paths.Length, 20000));
+            Ui.Click(main, "Single_IB");
+            list.SelectedItem = list.ItemsList.First(i => i.ItemConfigInfo.MediaItemInfo.FileName == paths[0]);
+            return main;
+        }
+
+        /// <summary>In the Clip dialog: replaces the whole-video span by 0.2-1.0 s and 1.4-2.4 s.</summary>
+        private static Func<Form, bool> TrimIntoTwoSpans(bool merge)
+        {
+            return form =>
+            {
+                Clip clip = form as Clip;
+                if (clip == null) return false;
+                ((ListBox)clip.Controls.Find("Spans_ListBox", true)[0]).SelectedIndex = 0;
+                Ui.Click(clip, "Remove_IB");
+                NumericUpDown start = (NumericUpDown)clip.Controls.Find("Start_NumericUpDown", true)[0];
+                NumericUpDown end = (NumericUpDown)clip.Controls.Find("End_NumericUpDown", true)[0];
+                start.Value = 0.2m; end.Value = 1.0m;
+                Ui.Click(clip, "Add_IB");
+                start.Value = 1.4m; end.Value = 2.4m;
+                Ui.Click(clip, "Add_IB");
+                ((CheckBox)clip.Controls.Find("Merge_CheckBox", true)[0]).Checked = merge;
+                Ui.Click(clip, "OK_IB");
+                return true;
+            };
+        }
+
+        /// <summary>Starts play from the main window and reads back the items handed to the native Render.</summary>
+        private static List<MediaItem> Play(MainForm main, int count)
+        {
+            Ui.Call(main, "Play_IB_Click", null, EventArgs.Empty);
+            List<MediaItem> played = Enumerable.Range(0, count).Select(i => ParamLists.getItem(i)).ToList();
+            Ui.Call(main, "Stop_IB_Click", null, EventArgs.Empty);
+            return played;
+        }
+
+        /// <summary>The MediaItems the conversion hands to the native Convert for one list item.</summary>
+        private static List<MediaItem> ConvertItems(PlayListItem item)
+        {
+            using (Converts converts = new Converts())
+            {
+                MediaItem[] items = (MediaItem[])Ui.Call(converts, "GetMediaItemInfoByListItems", item);
+                object[] args = { items, new ConvertOption(), 0 };
+                System.Reflection.MethodInfo method = typeof(Converts).GetMethod("GetMediaItemsPtr",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+                    new[] { typeof(MediaItem[]), typeof(ConvertOption), typeof(int).MakeByRefType() }, null);
+                IntPtr ptr = (IntPtr)method.Invoke(converts, args);
+                int size = Marshal.SizeOf(typeof(MediaItem));
+                List<MediaItem> result = Enumerable.Range(0, (int)args[2])
+                    .Select(i => (MediaItem)Marshal.PtrToStructure(new IntPtr(ptr.ToInt64() + size * i), typeof(MediaItem))).ToList();
+                Marshal.FreeHGlobal(ptr);
+                return result;
+            }
+        }
+
+        private static long[] Span(MediaItem m)
+        {
+            return new[] { m.MediaStartPos, m.MediaEndPos };
+        }
+
+        [Fact]
+        public void TrimIntoTwoMergedSpansKeepsThemOnTheItemForPlayAndConversion()
+        {
+            string path = Media.Video("trim-merged.mp4", 3, 160, 120);
+            MainForm main = OpenWithVideo(path);
+            try
+            {
+                PlayListItem item = Ui.Get<PlayListView>(main, "playListView").SelectedItem;
+                using (User user = new User { OnForm = TrimIntoTwoSpans(true) })
+                    Ui.Call(main, "tsmi_clip_Click", null, EventArgs.Empty);
+
+                long[][] expected = { new[] { 200000L, 1000000L }, new[] { 1400000L, 2400000L } };
+                Assert.True(item.IsMerge);
+                Assert.Empty(item.GroupSubItems);
+                Assert.Equal(expected, item.MediaTimespans.Select(s => new[] { s.StartTime, s.EndTime }).ToArray());
+                Assert.Equal(expected, Play(main, 2).Select(Span).ToArray());
+                Assert.Equal(expected, ConvertItems(item).Select(Span).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TrimIntoTwoSpansAsSubItemsMakesThumbnailedItemsForPlayAndConversion()
+        {
+            string path = Media.Video("trim-split.mp4", 3, 160, 120);
+            MainForm main = OpenWithVideo(path);
+            try
+            {
+                PlayListView list = Ui.Get<PlayListView>(main, "playListView");
+                PlayListItem item = list.SelectedItem;
+                using (User user = new User { OnForm = TrimIntoTwoSpans(false) })
+                    Ui.Call(main, "tsmi_clip_Click", null, EventArgs.Empty);
+
+                Assert.False(item.Visible);
+                Assert.Equal(2, item.GroupSubItems.Count);
+                PlayListItem second = item.GroupSubItems[1];
+                Assert.Equal(new[] { "trim-split_1", "trim-split_2" }, item.GroupSubItems.Select(s => s.VideoOutName).ToArray());
+                Assert.Equal(new[] { 200000L, 1000000L }, Span(item.GroupSubItems[0].ItemConfigInfo.MediaItemInfo));
+                Assert.Equal(new[] { 1400000L, 2400000L }, Span(second.ItemConfigInfo.MediaItemInfo));
+                Assert.True(File.Exists(second.ThumbnailImagePath));
+                Assert.NotEqual(item.ThumbnailImagePath, second.ThumbnailImagePath);
+
+                list.SelectedItem = second;
+                Assert.Equal(new[] { 1400000L, 2400000L }, Span(Play(main, 1)[0]));
+                Assert.Equal(new[] { 1400000L, 2400000L }, Span(ConvertItems(second).Single()));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+            /// <summary>Opens Edit from the main window's menu with the user working in it; returns the errors it raised.</summary>
+        private static List<Exception> EditFromMainWindow(MainForm main, Action<Edit> work)
+        {
+            List<Exception> errors = new List<Exception>();
+            ThreadExceptionEventHandler record = (sender, e) => errors.Add(e.Exception);
+            Application.ThreadException += record;
+            try
+            {
+                using (User user = new User())
+                {
+                    user.OnForm = form =>
+                    {
+                        Edit edit = form as Edit;
+                        if (edit == null) return false;
+                        try { work(edit); }
+                        catch (Exception e) { errors.Add(e); edit.DialogResult = DialogResult.Abort; }
+                        return true;
+                    };
+                    Ui.Call(main, "tsmi_edit_Click", null, EventArgs.Empty);
+                    errors.AddRange(user.Messages.Select(m => new Exception(m)));
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+            return errors;
+        }
+
+        private static T Find<T>(Control window, string name) where T : Control
+        {
+            return (T)window.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void EditCropAndTextWatermarkReachTheItemAndTheConversion()
+        {
+            string path = Media.Video("edit-crop.mp4", 2, 160, 120);
+            MainForm main = OpenWithVideo(path);
+            try
+            {
+                PlayListItem item = Ui.Get<PlayListView>(main, "playListView").SelectedItem;
+                bool playing = false;
+                List<Exception> errors = EditFromMainWindow(main, edit =>
+                {
+                    playing = ParamLists.playStatus == Player_Status.Player_Start;
+                    Find<NumericUpDown>(edit, "LeftNum").Value = 10;
+                    Find<NumericUpDown>(edit, "TopNum").Value = 20;
+                    Ui.Click(edit, "TabWatermarkBtn");
+                    Ui.Click(edit, "rbTextType");
+                    Find<TextBox>(edit, "WaterText").Text = "Hello";
+                    Ui.Click(edit, "OkBtn");
+                });
+
+                Assert.Empty(errors);
+                Assert.True(playing);
+                Assert.Equal(2, item.ItemConfigInfo.WatermarkSelect);
+                MediaItem converted = ConvertItems(item).Single();
+                Assert.Equal(new[] { 10, 20, 150, 100 }, new[] { converted.CropX, converted.CropY, converted.CropW, converted.CropH });
+                Assert.Equal(Water_Type.it_Text, converted.WaterMarkInfo.watermartType);
+                Assert.Equal("Hello", converted.WaterMarkInfo.waterText);
+
+                using (User user = new User { OnForm = form => form is Regist && Ui.Call(form, "OrderLater_IB_Click", null, EventArgs.Empty) == null })
+                {
+                    Ui.Click(main, "Convert_IB");
+                    Assert.True(user.Messages.Contains("Convert successfully."), string.Join(" | ", user.Messages));
+                }
+                // The crop is scaled to the output size of the format (Customize), so the FLV's size stays that size.
+                Assert.True(File.Exists(Path.Combine(Directory.GetDirectories(ParamLists.ConvertPath, "edit-crop_*").Max(), "edit-crop.flv")));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void EditRotateEffectsAudioAndFadesThenCancelLeavesTheItem()
+        {
+            string second = Media.Video("edit-cancel-2.mp4", 3, 160, 120);
+            MainForm main = OpenWithVideo(Media.Video("edit-cancel-1.mp4", 2, 160, 120), second);
+            try
+            {
+                PlayListItem item = Ui.Get<PlayListView>(main, "playListView").ItemsList.Single(i => i.ItemConfigInfo.MediaItemInfo.FileName == second);
+                MediaItem before = item.ItemConfigInfo.MediaItemInfo;
+                MediaItem edited = before;
+                List<Exception> errors = EditFromMainWindow(main, edit =>
+                {
+                    ImagePreviewList clips = Find<ImagePreviewList>(edit, "ImgPreList");
+                    Ui.Call(Ui.Get<List<PictureBox>>(clips, "_imageList")[1], "OnClick", EventArgs.Empty);
+                    Assert.Equal(1, clips.SelectedIndex);
+                    Ui.Click(edit, "ClockwiseVideoBtn");
+                    Ui.Click(edit, "HorizontalVideoBtn");
+                    Ui.Click(edit, "TabEffectBtn");
+                    Find<Dradalor.Controls.PlayProgressBar>(edit, "EffectBright_Track").Value = 300;
+                    Find<ComboBox>(edit, "EffectBox").SelectedIndex = 1;
+                    Ui.Click(edit, "Tab3DEffectBtn");
+                    Find<ComboBox>(edit, "EffectBox_3d").SelectedIndex = 1;
+                    Ui.Click(edit, "TabAudioEffectBtn");
+                    Ui.Click(edit, "btn_subVol");
+                    Ui.Click(edit, "SetFadeInUpBtn");
+                    Ui.Click(edit, "TabTransitionBtn");
+                    Ui.Click(edit, "TranSetFadeInUpBtn");
+                    Ui.Click(edit, "TabWatermarkBtn");
+                    Ui.Click(edit, "rbImageType");
+                    Ui.Click(edit, "rbNone");
+                    Ui.Click(edit, "PauseBtn");
+                    Ui.Click(edit, "PlayBtn");
+                    edited = Ui.Get<List<MediaItem>>(edit, "_itemOptions")[1];
+                    Ui.Click(edit, "ExitBtn");
+                });
+
+                Assert.Empty(errors);
+                Assert.Equal(second, edited.FileName);
+                Assert.Equal(RotateAngles.ROTATE_ANGLE_270, edited.RotateAngle);
+                Assert.Equal(1, edited.RotateFlip_X);
+                Assert.Equal(100, edited.Brightness);
+                Assert.Equal(Effects_3D.Red_Blue, edited.EffectID_3d);
+                Assert.Equal(0.9f, edited.Volume, 2);
+                Assert.Equal(1, edited.FadeIn_length);
+                Assert.Equal(1, edited.Video_FadeIn_len);
+                MediaItem after = item.ItemConfigInfo.MediaItemInfo;
+                Assert.Equal(before.RotateAngle, after.RotateAngle);
+                Assert.Equal(before.RotateFlip_X, after.RotateFlip_X);
+                Assert.Equal(before.Brightness, after.Brightness);
+                Assert.Equal(before.EffectID_3d, after.EffectID_3d);
+                Assert.Equal(before.Volume, after.Volume);
+                Assert.Equal(before.FadeIn_length, after.FadeIn_length);
+                Assert.Equal(before.Video_FadeIn_len, after.Video_FadeIn_len);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
