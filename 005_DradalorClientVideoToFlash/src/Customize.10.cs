@@ -257,9 +257,9 @@ namespace Dradalor.Client.VideoToFlash
                 }
                 System.Runtime.InteropServices.Marshal.StructureToPtr(this.videoCurrUsedTailOption, ptrInsertTail, false);
             }
-            if (this.webBrowser.Document != null && this.videoCurrUsedDecorateOption.Caption != "")
+            if (this.videoCurrUsedDecorateOption.Caption != "")
             {
-                object myValue = webBrowser.Document.InvokeScript("getObjInfo", null);
+                object myValue = webBrowser.Document?.InvokeScript("getObjInfo", null);
                 if (myValue != null)
                 {
                     string[] strArr = myValue.ToString().Split(',');

@@ -703,9 +703,9 @@ namespace Dradalor.Client.VideoToFlash
                 this.Decorate_Url_TextBox.Enabled = true;
                 this.Decorate_Url_TextBox.ReadOnly = false;
 
-                if (webBrowser.Document != null)
+                // Mono's WebBrowser has no Document: the overlay is still taken, at the scripts' defaults.
                 {
-                    object objJS = webBrowser.Document.InvokeScript("getObjInfo", null);
+                    object objJS = webBrowser.Document?.InvokeScript("getObjInfo", null);
                     if (null != objJS)
                     {
                         string[] sp = objJS.ToString().Split(',');
@@ -814,7 +814,7 @@ namespace Dradalor.Client.VideoToFlash
 
             }
 
-            object objJS = webBrowser.Document.InvokeScript("getObjInfo", null);
+            object objJS = webBrowser.Document?.InvokeScript("getObjInfo", null);
             if (null != objJS)
             {
                 string[] sp = objJS.ToString().Split(',');

@@ -14,7 +14,7 @@ namespace Dradalor.Client.VideoToFlash
     {
         private void SaveImageData()
         {
-            object obj2 = this.webBrowser.Document.InvokeScript("getObjInfo", null);
+            object obj2 = this.webBrowser.Document?.InvokeScript("getObjInfo", null);
             if (obj2 != null)
             {
                 string[] str = obj2.ToString().Split(new char[] { ',' });
@@ -80,7 +80,7 @@ namespace Dradalor.Client.VideoToFlash
                     this.Decorate_TextCheck_RadioButton.Checked = true;
                     this.Decorate_ImageCheck_RadioButton.Checked =  false;
                     this.Decorate_Text_ColorIB.Enabled = true;
-                    object obj2 = this.webBrowser.Document.InvokeScript("getObjInfo", null);
+                    object obj2 = this.webBrowser.Document?.InvokeScript("getObjInfo", null);
                     if (obj2 != null)
                     {
                         string[] start = obj2.ToString().Split(new char[] { ',' });
@@ -98,7 +98,7 @@ namespace Dradalor.Client.VideoToFlash
                     this.Decorate_TextCheck_RadioButton.Checked = false;
                     this.Decorate_ImageCheck_RadioButton.Checked  =true;
                     this.Decorate_Text_ColorIB.Enabled = false;
-                    object obj3 = this.webBrowser.Document.InvokeScript("getObjInfo", null);
+                    object obj3 = this.webBrowser.Document?.InvokeScript("getObjInfo", null);
                     if (obj3 != null)
                     {
                         string[] fiji = obj3.ToString().Split(new char[] { ',' });
@@ -157,7 +157,7 @@ namespace Dradalor.Client.VideoToFlash
 
         private int SetText(string text, string FontName, string FontSize, string FontColor, string FontStyle, string Origin, string Left, string Top, string Width, string Height, string BrowserWidth, string BrowserHeight)
         {
-            object obj2 = this.webBrowser.Document.InvokeScript("setText", new object[] { text, FontName, FontSize, FontColor, FontStyle, Origin, Left, Top, Width, Height, videoConverOption.Width, videoConverOption.Height });
+            object obj2 = this.webBrowser.Document?.InvokeScript("setText", new object[] { text, FontName, FontSize, FontColor, FontStyle, Origin, Left, Top, Width, Height, videoConverOption.Width, videoConverOption.Height });
             if (obj2 != null)
             {
                 string str = obj2.ToString();
@@ -173,7 +173,7 @@ namespace Dradalor.Client.VideoToFlash
         private int SetImage(string FilePath, string Origin, string Left, string Top, string ImageWidth, string ImageHeight, string BrowserWidth, string BrowserHeight)
         {
             FilePath = this.CheckImageFile(FilePath);
-            object obj2 = this.webBrowser.Document.InvokeScript("setImage", new object[] { FilePath, Origin, Left, Top, ImageWidth, ImageHeight, videoConverOption.Width, videoConverOption.Height });
+            object obj2 = this.webBrowser.Document?.InvokeScript("setImage", new object[] { FilePath, Origin, Left, Top, ImageWidth, ImageHeight, videoConverOption.Width, videoConverOption.Height });
             if (obj2 != null)
             {
                 string str = obj2.ToString();

@@ -216,7 +216,8 @@ namespace Dradalor.Client.VideoToFlash
 
             Type privateType = typeof(ReadOnlyAttribute);
 
-            FieldInfo fieldInfo = privateType.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance);
+            FieldInfo fieldInfo = privateType.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance)
+                ?? privateType.GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance); // Mono's name for it
 
             // Private SetValue
 

@@ -1,0 +1,220 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Dradalor.Client.VideoToFlash;
+using PublicUntility;
+using Xunit;
+using static PublicUntility.ffPlayer;
+
+namespace VideoToFlash.Tests
+{
+    /// <summary>The player jobs of the main window: customize, preview, convert in the three modes.</summary>
+    public class PlayerJobsTests : IDisposable
+    {
+        private readonly MainForm main;
+        private readonly string output = Path.Combine(Media.Folder, "player-" + Guid.NewGuid().ToString("N"));
+
+        public PlayerJobsTests()
+        {
+            ParamLists.IsRegist = 1;
+            ParamLists.video_State = Video_State.Single;
+            ParamLists.playStatus = Player_Status.PLAYSTATUS_STOP;
+            ParamLists.listTitle.Clear();
+            ParamLists.listMediaItem.Clear();
+            ParamLists.dicVideoGroupOption.Clear();
+            ParamLists.dicVideoGroupOptionIntPtr.Clear();
+            ParamLists.dicVideoConverFLVOption.Clear();
+            ParamLists.dicVideoProportional.Clear();
+            ParamLists.ConvertPath = Path.Combine(output, "convert");
+            main = new MainForm();
+            main.Show();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+            ParamLists.listTitle.Clear();
+            ParamLists.listMediaItem.Clear();
+        }
+
+        private PlayListView List
+        {
+            get { return Ui.Get<PlayListView>(main, "playListView"); }
+        }
+
+        /// <summary>What AddVideo_IB_Click does with the files picked in its OpenFileDialog.</summary>
+        private void Add(params string[] files)
+        {
+            Thread worker = new Thread(() => Ui.Call(main, "AddMediaItem", new object[] { files }));
+            worker.Start();
+            Assert.True(Ui.PumpUntil(() => !worker.IsAlive, 30000));
+            Application.DoEvents();
+            Assert.Equal(files.Length, List.ItemsList.Count);
+            List.SelectedItem = List.ItemsList[0];
+        }
+
+        private static T Find<T>(Control window, string name) where T : Control
+        {
+            return (T)window.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Convert_IB as an unregistered user: Order Later in the registration window, then the conversion.</summary>
+        private string Convert(string name)
+        {
+            using (User user = new User())
+            {
+                user.OnForm = form =>
+                {
+                    if (!(form is Regist)) return false;
+                    Ui.Click(form, "OrderLater_IB");
+                    return true;
+                };
+                Ui.Click(main, "Convert_IB");
+                Assert.True(user.Messages.Contains("Convert successfully."), string.Join(" | ", user.Messages));
+            }
+            return Directory.GetDirectories(ParamLists.ConvertPath, name + "_*").Single();
+        }
+
+        private static void AssertPlayerFiles(string folder, string name)
+        {
+            foreach (string file in new[] { name + ".flv", name + ".swf", name + ".html", "swfobject.js", name + ".jpg", "cfg.xml", "medialist.xml" })
+                Assert.True(File.Exists(Path.Combine(folder, file)), file + " missing in " + folder);
+            byte[] swf = File.ReadAllBytes(Path.Combine(folder, name + ".swf"));
+            Assert.Equal("FWS", System.Text.Encoding.ASCII.GetString(swf, 0, 3));
+            Assert.Contains(name + ".swf", File.ReadAllText(Path.Combine(folder, name + ".html")));
+        }
+
+        [Fact]
+        public void CustomizeStoresTheProfileOutputSkinOverlayAndAdsForTheItem()
+        {
+            string video = Media.Video("custom.mp4", 1, 160, 120);
+            Add(video);
+            Exception failure = null;
+            using (User user = new User())
+            {
+                user.OnForm = form =>
+                {
+                    Customize cust = form as Customize;
+                    if (cust == null) return false;
+                    cust.BeginInvoke(new Action(() => { try { Fill(cust); } catch (Exception ex) { failure = ex; cust.Hide(); } }));
+                    return true;
+                };
+                Ui.Click(main, "Customize_IB");
+                Assert.True(failure == null, failure + " | " + string.Join(" | ", user.Messages));
+            }
+            ConvertOption convert = ParamLists.dicVideoConverFLVOption[video];
+            Assert.Equal(new[] { 22050, 1, 256000 }, new[] { convert.audio_sample_rate, convert.audio_channels, convert.video_bitrate });
+            FPMUIGroupOption group = ParamLists.dicVideoGroupOption[video];
+            FPMUIGenerateOption generate = (FPMUIGenerateOption)System.Runtime.InteropServices.Marshal.PtrToStructure(group.GenerateOption, typeof(FPMUIGenerateOption));
+            Assert.Equal(1, generate.swfType);
+            FPMUIPlayerOption player = (FPMUIPlayerOption)System.Runtime.InteropServices.Marshal.PtrToStructure(group.PlayerOption, typeof(FPMUIPlayerOption));
+            Assert.Contains("Classic", player.PlayerSkinPath);
+            FPMUIMediaOption media = (FPMUIMediaOption)System.Runtime.InteropServices.Marshal.PtrToStructure(group.MediaOptions[0], typeof(FPMUIMediaOption));
+            IntPtr headPtr, tailPtr, overlayPtr;
+            var ads = ParamLists.GetInsertOptionList(media.InsertAdOptions, out headPtr, out tailPtr);
+            Assert.Equal("Welcome", ads[headPtr].FilePath);
+            Assert.Equal("Thanks", ads[tailPtr].FilePath);
+            var overlays = ParamLists.GetOverlayAdOptionDic(media.OverlayAdOptions, out overlayPtr);
+            Assert.Equal("Sample overlay", overlays[overlayPtr].FilePath);
+        }
+
+        private static void Fill(Customize cust)
+        {
+            Func<bool> ready = () => Ui.PumpUntil(() => Ui.Get<bool>(cust, "isCanPreview"), 10000);
+            // Step 1: format
+            ComboBox profile = Find<ComboBox>(cust, "Profile_comboBox");
+            profile.SelectedIndex = profile.Items.Cast<ListItem>().ToList().FindIndex(i => i.Value == "FLV - Small Size");
+            Ui.Click(cust, "Next_IB");
+            // Step 2: output files, the player inside the SWF
+            Ui.Click(cust, "Inside_RadioButton");
+            Ui.Click(cust, "Next_IB");
+            // Step 3: player skin, overlay text, head and tail ads (after the first live preview, made on a thread)
+            Ui.PumpUntil(() => !Ui.Get<bool>(cust, "isCanPreview"), 2000);
+            Assert.True(ready());
+            Dradalor.Controls.PicGroup players = Find<Dradalor.Controls.PicGroup>(cust, "Player_Group");
+            Ui.Call(players.ListSubItem.Single(i => i.FilePath.EndsWith("Player_Classic.png")), "OnClick", EventArgs.Empty);
+            Assert.True(ready());
+            Ui.Click(cust, "Decorate_Add_CheckBox");
+            Ui.Click(cust, "Decorate_TextCheck_RadioButton");
+            Find<TextBox>(cust, "Decorate_Text_TextBox").Text = "Sample overlay";
+            Ui.Click(cust, "Head_Add_CheckBox");
+            Assert.True(ready());
+            TextBox head = Find<TextBox>(cust, "Head_Describevt_TextBox");
+            head.Text = "Welcome";
+            Ui.Call(head, "OnLeave", EventArgs.Empty);
+            Assert.True(ready());
+            Ui.Click(cust, "Tail_AddCredits_CheckBox");
+            Assert.True(ready());
+            TextBox tail = Find<TextBox>(cust, "Tail_Describevt_TextBox");
+            tail.Text = "Thanks";
+            Ui.Call(tail, "OnLeave", EventArgs.Empty);
+            Assert.True(ready());
+            Ui.Click(cust, "OK_IB");
+        }
+
+        [Fact]
+        public void ConvertSingleWritesThePlayerFilesBesideTheFlv()
+        {
+            Add(Media.Video("single.mp4", 1, 160, 120));
+            Ui.Click(main, "Single_IB");
+
+            string folder = Convert("single");
+
+            AssertPlayerFiles(folder, "single");
+        }
+
+        [Fact]
+        public void ConvertMergeJoinsTheVideosIntoOnePlayer()
+        {
+            Add(Media.Video("merge-a.mp4", 1, 160, 120), Media.Video("merge-b.mp4", 1, 160, 120));
+            Ui.Click(main, "Merge_IB");
+
+            string folder = Convert(ParamLists.video_State.ToString());
+
+            AssertPlayerFiles(folder, "Merge");
+            Assert.Single(Directory.GetFiles(folder, "*.flv"));
+            Assert.Contains("Merge.flv", File.ReadAllText(Path.Combine(folder, "medialist.xml")));
+        }
+
+        [Fact]
+        public void ConvertSlideMakesOneFlvPerVideoAndOnePlayerForAll()
+        {
+            Add(Media.Video("slide-a.mp4", 1, 160, 120), Media.Video("slide-b.mp4", 1, 160, 120));
+            Ui.Click(main, "Slide_IB");
+
+            string folder = Convert(ParamLists.video_State.ToString());
+
+            foreach (string file in new[] { "slide-a.flv", "slide-a.jpg", "slide-b.flv", "slide-b.jpg", "Slide.swf", "Slide.html", "swfobject.js", "cfg.xml", "medialist.xml" })
+                Assert.True(File.Exists(Path.Combine(folder, file)), file + " missing in " + folder);
+            string list = File.ReadAllText(Path.Combine(folder, "medialist.xml"));
+            Assert.True(list.Contains("slide-a.flv") && list.Contains("slide-b.flv"), list);
+        }
+
+        [Fact]
+        public void PreviewWritesThePlayerIntoThePreviewFolderAndLoadsItInTheFlashControl()
+        {
+            Add(Media.Video("preview.mp4", 1, 160, 120));
+            string movie = null;
+            using (User user = new User())
+            {
+                user.OnForm = form =>
+                {
+                    if (!(form is Previews)) return false;
+                    AxShockwaveFlashObjects.AxShockwaveFlash flash = Find<AxShockwaveFlashObjects.AxShockwaveFlash>(form, "ShockwaveFlash");
+                    if (flash.Movie == "" && Ui.PumpUntil(() => flash.Movie != "", 10000) == false) { form.Close(); return true; }
+                    movie = flash.Movie;
+                    Ui.Click(form, "Exit_IB");
+                    return true;
+                };
+                Ui.Click(main, "Preview_IB");
+                Assert.True(user.Messages.Count == 0, string.Join(" | ", user.Messages));
+            }
+            Assert.NotNull(movie);
+            Assert.EndsWith("dradalorVtoF.swf?config=cfg.xml", movie);
+            foreach (string file in new[] { "dradalorVtoF.swf", "cfg.xml", "medialist.xml", "dradalorVtoF.html", "swfobject.js" })
+                Assert.True(File.Exists(Path.Combine(ParamLists.PreviewOutPutPath, file)), file);
+        }
+    }
+}
