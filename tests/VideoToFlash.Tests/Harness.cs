@@ -7,7 +7,9 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using Dradalor.Client.VideoToFlash;
 using LORMETO.MessagePro;
+using Xunit;
 
 namespace System.Runtime.CompilerServices
 {
@@ -130,6 +132,37 @@ namespace VideoToFlash.Tests
                 if (info != null) return (T)info.GetValue(target is Type ? null : target);
             }
             throw new MissingFieldException(type.Name, field);
+        }
+
+        /// <summary>What AddVideo_IB_Click does with the files picked in its OpenFileDialog; returns the errors gathered.</summary>
+        public static string AddVideos(MainForm main, params string[] files)
+        {
+            Thread worker = new Thread(() => Call(main, "AddMediaItem", new object[] { files }));
+            worker.Start();
+            Assert.True(PumpUntil(() => !worker.IsAlive, 30000));
+            Application.DoEvents();
+            return Get<string>(main, "ErrorMessage");
+        }
+
+        /// <summary>Convert_IB as an unregistered user: the registration window opens first and is answered with
+        /// Order Later, then the conversion runs; returns the messages shown.</summary>
+        public static List<string> ConvertUnregistered(MainForm main)
+        {
+            bool askedToRegister = false;
+            using (User user = new User())
+            {
+                user.OnForm = form =>
+                {
+                    if (!(form is Regist)) return false;
+                    askedToRegister = true;
+                    Click(form, "OrderLater_IB");
+                    return true;
+                };
+                Click(main, "Convert_IB");
+                Assert.True(askedToRegister);
+                Assert.True(user.Messages.Contains("Convert successfully."), string.Join(" | ", user.Messages));
+                return user.Messages;
+            }
         }
 
         /// <summary>Clicks a named control of a window the way the user does.</summary>

@@ -53,11 +53,7 @@ namespace VideoToFlash.Tests
         /// <summary>What AddVideo_IB_Click does with the files picked in its OpenFileDialog.</summary>
         private string Add(params string[] files)
         {
-            Thread worker = new Thread(() => Ui.Call(main, "AddMediaItem", new object[] { files }));
-            worker.Start();
-            Assert.True(Ui.PumpUntil(() => !worker.IsAlive, 30000));
-            Application.DoEvents();
-            return Ui.Get<string>(main, "ErrorMessage");
+            return Ui.AddVideos(main, files);
         }
 
         private static string[] Names(PlayListView list)
@@ -158,39 +154,6 @@ namespace VideoToFlash.Tests
             Assert.True(File.Exists(first) && File.Exists(second));
             using (System.Drawing.Image picture = System.Drawing.Image.FromFile(first))
                 Assert.Equal(new System.Drawing.Size(160, 120), picture.Size);
-        }
-
-        [Fact]
-        public void ConvertUnregisteredAsksToRegisterFirstThenWritesTheFlvIntoTheOutputFolder()
-        {
-            Add(Media.Video("convert.mp4", 2, 160, 120));
-            bool askedToRegister = false;
-            using (User user = new User())
-            {
-                user.OnForm = form =>
-                {
-                    if (!(form is Regist)) return false;
-                    askedToRegister = true;
-                    Ui.Click(form, "OrderLater_IB");
-                    return true;
-                };
-                Ui.Click(main, "Convert_IB");
-
-                Assert.True(askedToRegister);
-                Assert.Contains("Convert successfully.", user.Messages);
-            }
-            string folder = Directory.GetDirectories(ParamLists.ConvertPath, "convert_*").Single();
-            string flv = Path.Combine(folder, "convert.flv");
-            Assert.True(File.Exists(flv));
-            ProcessStartInfo probe = new ProcessStartInfo("ffprobe", "-v error -show_entries format=format_name,duration -of default=nw=1 \"" + flv + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true };
-            using (Process p = Process.Start(probe))
-            {
-                string facts = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                Assert.Equal(0, p.ExitCode);
-                Assert.Contains("format_name=flv", facts);
-            }
         }
     }
 

@@ -131,9 +131,8 @@ namespace VideoToFlash.Tests
             string photos = Path.Combine(folder, "My Photos");
             Open();
             PlayListView list = Ui.Get<PlayListView>(main, "playListView");
-            Thread worker = new Thread(() => Ui.Call(main, "AddMediaItem", (object)new[] { video }));
-            worker.Start();
-            Assert.True(Ui.PumpUntil(() => !worker.IsAlive && list.ItemsList.Count == 1, 20000));
+            Ui.AddVideos(main, video);
+            Assert.Equal(1, list.ItemsList.Count);
             list.SelectedItem = list.ItemsList[0];
 
             string[] formats = null, languages = null, skins = null;

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -47,10 +48,7 @@ namespace VideoToFlash.Tests
         /// <summary>What AddVideo_IB_Click does with the files picked in its OpenFileDialog.</summary>
         private void Add(params string[] files)
         {
-            Thread worker = new Thread(() => Ui.Call(main, "AddMediaItem", new object[] { files }));
-            worker.Start();
-            Assert.True(Ui.PumpUntil(() => !worker.IsAlive, 30000));
-            Application.DoEvents();
+            Ui.AddVideos(main, files);
             Assert.Equal(files.Length, List.ItemsList.Count);
             List.SelectedItem = List.ItemsList[0];
         }
@@ -63,17 +61,7 @@ namespace VideoToFlash.Tests
         /// <summary>Convert_IB as an unregistered user: Order Later in the registration window, then the conversion.</summary>
         private string Convert(string name)
         {
-            using (User user = new User())
-            {
-                user.OnForm = form =>
-                {
-                    if (!(form is Regist)) return false;
-                    Ui.Click(form, "OrderLater_IB");
-                    return true;
-                };
-                Ui.Click(main, "Convert_IB");
-                Assert.True(user.Messages.Contains("Convert successfully."), string.Join(" | ", user.Messages));
-            }
+            Ui.ConvertUnregistered(main);
             return Directory.GetDirectories(ParamLists.ConvertPath, name + "_*").Single();
         }
 
@@ -155,7 +143,7 @@ namespace VideoToFlash.Tests
         }
 
         [Fact]
-        public void ConvertSingleWritesThePlayerFilesBesideTheFlv()
+        public void ConvertSingleUnregisteredWritesAReadableFlvAndThePlayerFilesBesideIt()
         {
             Add(Media.Video("single.mp4", 1, 160, 120));
             Ui.Click(main, "Single_IB");
@@ -163,6 +151,14 @@ namespace VideoToFlash.Tests
             string folder = Convert("single");
 
             AssertPlayerFiles(folder, "single");
+            ProcessStartInfo probe = new ProcessStartInfo("ffprobe", "-v error -show_entries format=format_name -of default=nw=1 \"" + Path.Combine(folder, "single.flv") + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(probe))
+            {
+                string facts = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                Assert.Contains("format_name=flv", facts);
+            }
         }
 
         [Fact]

@@ -20,9 +20,8 @@ namespace VideoToFlash.Tests
             MainForm main = new MainForm();
             main.Show();
             PlayListView list = Ui.Get<PlayListView>(main, "playListView");
-            Thread worker = new Thread(() => Ui.Call(main, "AddMediaItem", (object)paths));
-            worker.Start();
-            Assert.True(Ui.PumpUntil(() => !worker.IsAlive && list.ItemsList.Count(i => paths.Contains(i.ItemConfigInfo.MediaItemInfo.FileName)) == paths.Length, 20000));
+            Ui.AddVideos(main, paths);
+            Assert.Equal(paths.Length, list.ItemsList.Count(i => paths.Contains(i.ItemConfigInfo.MediaItemInfo.FileName)));
             Ui.Click(main, "Single_IB");
             list.SelectedItem = list.ItemsList.First(i => i.ItemConfigInfo.MediaItemInfo.FileName == paths[0]);
             return main;
@@ -198,11 +197,7 @@ namespace VideoToFlash.Tests
                 Assert.Equal(Water_Type.it_Text, converted.WaterMarkInfo.watermartType);
                 Assert.Equal("Hello", converted.WaterMarkInfo.waterText);
 
-                using (User user = new User { OnForm = form => form is Regist && Ui.Call(form, "OrderLater_IB_Click", null, EventArgs.Empty) == null })
-                {
-                    Ui.Click(main, "Convert_IB");
-                    Assert.True(user.Messages.Contains("Convert successfully."), string.Join(" | ", user.Messages));
-                }
+                Ui.ConvertUnregistered(main);
                 // The crop is scaled to the output size of the format (Customize), so the FLV's size stays that size.
                 Assert.True(File.Exists(Path.Combine(Directory.GetDirectories(ParamLists.ConvertPath, "edit-crop_*").Max(), "edit-crop.flv")));
             }
