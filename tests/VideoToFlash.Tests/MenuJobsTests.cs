@@ -132,7 +132,7 @@ namespace VideoToFlash.Tests
             Open();
             PlayListView list = Ui.Get<PlayListView>(main, "playListView");
             Ui.AddVideos(main, video);
-            Assert.Equal(1, list.ItemsList.Count);
+            Assert.Single(list.ItemsList);
             list.SelectedItem = list.ItemsList[0];
 
             string[] formats = null, languages = null, skins = null;
