@@ -524,8 +524,8 @@ namespace Dradalor.Client.VideoToFlash
                 Marshal.StructureToPtr(tempADOption, overlayADPtr, true);
             }
 
-            mediaOption.Height = ParamLists.defalutFlvMediaInfo.m_Width;
-            mediaOption.Width = ParamLists.defalutFlvMediaInfo.m_Height;
+            mediaOption.Height = ParamLists.defalutFlvMediaInfo.m_Height;
+            mediaOption.Width = ParamLists.defalutFlvMediaInfo.m_Width;
             Marshal.StructureToPtr(mediaOption, groupoptionIntptrii.MediaOptions[0], false);
 
             Marshal.StructureToPtr(generateOption, groupoptionIntptrii.GenerateOption, false);

@@ -211,6 +211,11 @@ namespace VideoToFlash.Tests
             Assert.EndsWith("dradalorVtoF.swf?config=cfg.xml", movie);
             foreach (string file in new[] { "dradalorVtoF.swf", "cfg.xml", "medialist.xml", "dradalorVtoF.html", "swfobject.js" })
                 Assert.True(File.Exists(Path.Combine(ParamLists.PreviewOutPutPath, file)), file);
+            System.Xml.XmlDocument cfg = new System.Xml.XmlDocument();
+            cfg.Load(Path.Combine(ParamLists.PreviewOutPutPath, "cfg.xml"));
+            System.Xml.XmlElement media = (System.Xml.XmlElement)cfg.SelectSingleNode("//playitem");
+            Assert.Equal(ParamLists.defalutFlvMediaInfo.m_Width + "x" + ParamLists.defalutFlvMediaInfo.m_Height,
+                media.GetAttribute("Width") + "x" + media.GetAttribute("Height"));
         }
     }
 }
