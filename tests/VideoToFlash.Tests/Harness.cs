@@ -41,8 +41,9 @@ namespace VideoToFlash.Tests
     }
 
     /// <summary>
-    /// Sets the start folder when the test assembly loads, before any of the program's classes is
-    /// first touched: ParamLists builds its paths from it once.
+    /// Starts as Program.Main does when the test assembly loads: the start folder first, before any of
+    /// the program's classes is touched (ParamLists builds its paths from it once), then the licence
+    /// check, so that every test begins behind it.
     /// </summary>
     internal static class StartFolderFirst
     {
@@ -50,6 +51,7 @@ namespace VideoToFlash.Tests
         internal static void Init()
         {
             StartFolder.Use();
+            RegistInfo.CheckRegister(null, null);
         }
     }
 
