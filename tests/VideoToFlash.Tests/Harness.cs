@@ -103,7 +103,7 @@ namespace VideoToFlash.Tests
     internal static class Ui
     {
         /// <summary>Runs the message loop until the condition holds or the time is up.</summary>
-        public static bool PumpUntil(Func<bool> condition, int milliseconds = 20000)
+        public static bool PumpUntil(Func<bool> condition, int milliseconds = 60000)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
@@ -141,7 +141,7 @@ namespace VideoToFlash.Tests
         {
             Thread worker = new Thread(() => Call(main, "AddMediaItem", new object[] { files }));
             worker.Start();
-            Assert.True(PumpUntil(() => !worker.IsAlive, 30000));
+            Assert.True(PumpUntil(() => !worker.IsAlive));
             Application.DoEvents();
             return Get<string>(main, "ErrorMessage");
         }

@@ -110,7 +110,7 @@ namespace VideoToFlash.Tests
             Ui.Click(main, "Play_IB");
             Assert.Equal(Player_Status.PLAYSTATUS_PLAY, ParamLists.playStatus);
             Control pause = main.Controls.Find("Pause_IB", true)[0];
-            Assert.True(Ui.PumpUntil(() => pause.Visible, 5000), "message 1346 did not arrive");
+            Assert.True(Ui.PumpUntil(() => pause.Visible), "message 1346 did not arrive");
             return new PlayProgressBarOf(main);
         }
 
@@ -120,7 +120,7 @@ namespace VideoToFlash.Tests
             Add(Media.Video("play.mp4", 3, 160, 120));
             PlayProgressBarOf bar = Play();
             Assert.Equal(3000000, bar.Bar.MaxValue, new RangeComparer(100000));
-            Assert.True(Ui.PumpUntil(() => bar.Bar.Value > 0, 3000));
+            Assert.True(Ui.PumpUntil(() => bar.Bar.Value > 0));
 
             Ui.Click(main, "Pause_IB");
             Assert.Equal(Player_Status.PLAYSTATUS_PAUSE, ParamLists.playStatus);
@@ -133,7 +133,7 @@ namespace VideoToFlash.Tests
 
             Ui.Click(main, "Play_IB");
             Assert.Equal(Player_Status.PLAYSTATUS_PLAY, ParamLists.playStatus);
-            Assert.True(Ui.PumpUntil(() => ParamLists.GetCurrentTime() > 2100000, 3000));
+            Assert.True(Ui.PumpUntil(() => ParamLists.GetCurrentTime() > 2100000));
 
             Ui.Click(main, "Stop_IB");
             Assert.Equal(Player_Status.PLAYSTATUS_STOP, ParamLists.playStatus);

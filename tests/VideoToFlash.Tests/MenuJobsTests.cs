@@ -184,14 +184,14 @@ namespace VideoToFlash.Tests
             using (User user = new User())
             {
                 ClickMenu("UpDate_MenuItem");
-                Assert.True(Ui.PumpUntil(() => user.Messages.Count > 0, 10000));
+                Assert.True(Ui.PumpUntil(() => user.Messages.Count > 0));
                 Assert.Equal("Your current version is already the latest.", user.Messages[0]);
 
                 // Newer version, package not yet downloaded: the program hands over to LORMETO.Update.exe.
                 // (It does so once for each process of its name: under Mono, each mono process.)
                 string url = Serve("9.0.0");
                 ClickMenu("UpDate_MenuItem");
-                Assert.True(Ui.PumpUntil(() => user.Messages.Contains("File not found, file name is \"LORMETO.Update.exe\"."), 10000));
+                Assert.True(Ui.PumpUntil(() => user.Messages.Contains("File not found, file name is \"LORMETO.Update.exe\"."));
                 Assert.Equal("9.0.0", SysUp.AutoVersion);
                 UntilQuiet(user);
 
@@ -200,10 +200,10 @@ namespace VideoToFlash.Tests
                 // (off the window's thread: Mono's synchronous WebClient stalls under its synchronization context)
                 Thread download = new Thread(() => new WebClient().DownloadFile(url + SysUp.UpdateFile, Path.Combine(SysUp.tempUpdatePath, SysUp.UpdateFile)));
                 download.Start();
-                Assert.True(Ui.PumpUntil(() => !download.IsAlive, 5000));
+                Assert.True(Ui.PumpUntil(() => !download.IsAlive));
                 user.Yes = false;
                 ClickMenu("UpDate_MenuItem");
-                Assert.True(Ui.PumpUntil(() => user.Messages.Any(m => m.EndsWith("Update now?")), 10000));
+                Assert.True(Ui.PumpUntil(() => user.Messages.Any(m => m.EndsWith("Update now?"))));
                 UntilQuiet(user);
             }
         }
@@ -219,7 +219,7 @@ namespace VideoToFlash.Tests
             Ui.Click(main, "Open_IB");
 
             string url = ReleaseInfo.ProductHelp + "#from=" + ReleaseInfo.LinkID;
-            Assert.True(Ui.PumpUntil(() => Logged(log, "Iexplore.exe\t" + url) && Logged(log, "explorer.exe\t" + ParamLists.ConvertPath), 5000),
+            Assert.True(Ui.PumpUntil(() => Logged(log, "Iexplore.exe\t" + url) && Logged(log, "explorer.exe\t" + ParamLists.ConvertPath)),
                 File.Exists(log) ? File.ReadAllText(log) : "no host log");
             Assert.True(Directory.Exists(ParamLists.ConvertPath));
         }

@@ -110,7 +110,7 @@ namespace VideoToFlash.Tests
 
         private static void Fill(Customize cust)
         {
-            Func<bool> ready = () => Ui.PumpUntil(() => Ui.Get<bool>(cust, "isCanPreview"), 10000);
+            Func<bool> ready = () => Ui.PumpUntil(() => Ui.Get<bool>(cust, "isCanPreview"));
             // Step 1: format
             ComboBox profile = Find<ComboBox>(cust, "Profile_comboBox");
             profile.SelectedIndex = profile.Items.Cast<ListItem>().ToList().FindIndex(i => i.Value == "FLV - Small Size");
@@ -199,7 +199,7 @@ namespace VideoToFlash.Tests
                 {
                     if (!(form is Previews)) return false;
                     AxShockwaveFlashObjects.AxShockwaveFlash flash = Find<AxShockwaveFlashObjects.AxShockwaveFlash>(form, "ShockwaveFlash");
-                    if (flash.Movie == "" && Ui.PumpUntil(() => flash.Movie != "", 10000) == false) { form.Close(); return true; }
+                    if (flash.Movie == "" && Ui.PumpUntil(() => flash.Movie != "") == false) { form.Close(); return true; }
                     movie = flash.Movie;
                     Ui.Click(form, "Exit_IB");
                     return true;

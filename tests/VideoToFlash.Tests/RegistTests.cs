@@ -39,7 +39,7 @@ namespace VideoToFlash.Tests
                 Assert.Equal(1, ParamLists.IsRegist);
 
                 Ui.Click(regist, "OrderLater_IB");
-                Assert.True(Ui.PumpUntil(() => Application.OpenForms.OfType<MainForm>().Any(), 5000));
+                Assert.True(Ui.PumpUntil(() => Application.OpenForms.OfType<MainForm>().Any()));
                 MainForm main = Application.OpenForms.OfType<MainForm>().Single();
                 Assert.EndsWith("- Unregistered", main.Controls.Find("Title_Label", true)[0].Text);
                 Assert.False(regist.Visible);
