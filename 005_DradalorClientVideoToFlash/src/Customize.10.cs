@@ -238,7 +238,7 @@ namespace Dradalor.Client.VideoToFlash
                 }
                 PublicUntility.ParamLists.dicVideoConverFLVOption.Add(currVideoPath, videoConverOption);
             }
-            this.Hide();
+            this.DialogResult = DialogResult.OK;
             System.Runtime.InteropServices.Marshal.StructureToPtr(this.videoCurrUsedGenerateOption, GenerateOptionIntPtr, false);
             System.Runtime.InteropServices.Marshal.StructureToPtr(this.videoCurrUsedPlayOption, PlayerOptionIntPtr, false);
             if (this.ptrInsertHead != IntPtr.Zero)

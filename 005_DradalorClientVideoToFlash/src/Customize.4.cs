@@ -84,7 +84,7 @@ namespace Dradalor.Client.VideoToFlash
             this.Back_IB.Enabled = false;
             this.Next_IB.Enabled = true;
 
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
 
             if (Step < 3)
             {

@@ -92,6 +92,7 @@ namespace VideoToFlash.Tests
                 Ui.Click(main, "Customize_IB");
                 Assert.True(failure == null, failure + " | " + string.Join(" | ", user.Messages));
             }
+            Assert.True((bool)Ui.Call(typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI"), "IsEnabled", main.Handle), "main window left disabled");
             ConvertOption convert = ParamLists.dicVideoConverFLVOption[video];
             Assert.Equal(new[] { 22050, 1, 256000 }, new[] { convert.audio_sample_rate, convert.audio_channels, convert.video_bitrate });
             FPMUIGroupOption group = ParamLists.dicVideoGroupOption[video];
