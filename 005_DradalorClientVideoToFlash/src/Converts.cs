@@ -1000,6 +1000,7 @@ namespace Dradalor.Client.VideoToFlash
             mediaCount = mediaInfoArr.Length;
             int eachMediaInfoSize = Marshal.SizeOf(typeof(MediaItem)) * mediaInfoArr.Length;
             IntPtr mediaItemInfo = Marshal.AllocHGlobal(eachMediaInfoSize);
+            totalVideoTime = 0;
 
             for (int i = 0; i < mediaInfoArr.Length; i++)
             {
