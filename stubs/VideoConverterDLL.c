@@ -29,6 +29,7 @@ extern char **environ;
 enum { WATERMARK_IMAGE = 1, WATERMARK_TEXT = 2 };
 enum { VIEW_ORIGINAL = 0, VIEW_16_9 = 1, VIEW_4_3 = 2, VIEW_FULL = 3 };
 enum { EFFECT_EMBOSS = 1034, EFFECT_OLD_FILM = 1035, EFFECT_GRAY = 1036 };
+enum { EFFECT_3D_RED_BLUE = 1071, EFFECT_3D_YELLOW_BLUE = 1073 };
 
 /* ---------- strings and files ---------- */
 
@@ -727,7 +728,7 @@ static void build_convert(const ConvertJob *job, const char *tmp, Args *a, char 
                     int win = nin++;
                     fprintf(g, "[pre%d];[%d:v:0]scale=%d:%d,format=rgba", i, win, wm->water_W, wm->water_H);
                     if (wm->m_RotateAngle % 360)
-                        fprintf(g, ",rotate=%d*PI/180:ow=rotw(%d*PI/180):oh=roth(%d*PI/180):c=none",
+                        fprintf(g, ",rotate=-%d*PI/180:ow=rotw(%d*PI/180):oh=roth(%d*PI/180):c=none",
                                 wm->m_RotateAngle, wm->m_RotateAngle, wm->m_RotateAngle);
                     if (wm->m_RotateFlip_X) fprintf(g, ",hflip");
                     if (wm->m_RotateFlip_Y) fprintf(g, ",vflip");
@@ -756,9 +757,9 @@ static void build_convert(const ConvertJob *job, const char *tmp, Args *a, char 
             if (c)
                 fprintf(g, ",crop=%d:%d:%d:%d", c[2], c[3], c[0], c[1]);
             switch (((m->m_RotateAngle % 360) + 360) % 360) {
-            case 90: fprintf(g, ",transpose=clock"); break;
+            case 90: fprintf(g, ",transpose=cclock"); break;   /* the program's angles turn counter-clockwise */
             case 180: fprintf(g, ",hflip,vflip"); break;
-            case 270: fprintf(g, ",transpose=cclock"); break;
+            case 270: fprintf(g, ",transpose=clock"); break;
             }
             if (m->m_RotateFlip_X) fprintf(g, ",hflip");
             if (m->m_RotateFlip_Y) fprintf(g, ",vflip");
@@ -771,6 +772,13 @@ static void build_convert(const ConvertJob *job, const char *tmp, Args *a, char 
                 fprintf(g, ",convolution=-2 -1 0 -1 1 1 0 1 2:0 0 0 0 1 0 0 0 0:0 0 0 0 1 0 0 0 0:0 0 0 0 1 0 0 0 0");
             else if (m->m_EffectID == EFFECT_OLD_FILM)
                 fprintf(g, ",colorchannelmixer=.393:.769:.189:0:.349:.686:.168:0:.272:.534:.131,noise=alls=20:allf=t");
+            if (m->m_EffectID_3d >= EFFECT_3D_RED_BLUE && m->m_EffectID_3d <= EFFECT_3D_YELLOW_BLUE) {
+                /* anaglyph of the picture and the picture shifted by the depth (-20..20 px) as a stereo pair */
+                int d = m->m_pEffectArgs_3D.arg1, s = abs(d);
+                static const char *const glasses[] = { "arbg", "argg", "aybg" };
+                fprintf(g, ",split[l%d][r%d];[r%d]crop=iw-%d:ih:%d:0,pad=iw+%d:ih:%d:0[s%d];[l%d][s%d]hstack,stereo3d=sbsl:%s",
+                        i, i, i, s, d < 0 ? s : 0, s, d > 0 ? s : 0, i, i, i, glasses[m->m_EffectID_3d - EFFECT_3D_RED_BLUE]);
+            }
             view_filter(g, m->m_ViewType, W, H);
             fprintf(g, ",fps=%d/%d,format=yuv420p", fr_n, fr_d);
         } else {

@@ -355,6 +355,8 @@ namespace Dradalor.Client.VideoToFlash
                 return;
             }
             pan.BringToFront();
+            foreach (Panel tab in new[] { TabEffectPanel, Tab3DEffectPanel, TabCropPanel, TabAudioEffectPanel, TabWatermarkPanel, TabTransitionPanel })
+                tab.Visible = tab == pan;
             TabEffectBtn.Selected = false;
             Tab3DEffectBtn.Selected = false;
             TabCropBtn.Selected = false;

@@ -138,6 +138,10 @@ namespace VideoToFlash.Tests
             /// <summary>Opens Edit from the main window's menu with the user working in it; returns the errors it raised.</summary>
         private static List<Exception> EditFromMainWindow(MainForm main, Action<Edit> work)
         {
+            // the dialog is skinned as at the program's start
+            LORMETO.FaceManager.FaceOption.SetInfo("Default", "lang");
+            LORMETO.FaceManager.FaceOption.LoadLanguages(Application.StartupPath + "\\lang");
+            LORMETO.FaceManager.FaceOption.LoadSkins(Application.StartupPath + "\\skins");
             List<Exception> errors = new List<Exception>();
             ThreadExceptionEventHandler record = (sender, e) => errors.Add(e.Exception);
             Application.ThreadException += record;
@@ -169,8 +173,29 @@ namespace VideoToFlash.Tests
             return (T)window.Controls.Find(name, true)[0];
         }
 
+        /// <summary>The control, once it is seen to be where the user can get at it: shown and on top at its middle.</summary>
+        private static T Reach<T>(Control window, T control) where T : Control
+        {
+            System.Drawing.Point middle = control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2));
+            Control top = window, next;
+            while ((next = top.GetChildAtPoint(top.PointToClient(middle), GetChildAtPointSkip.Invisible)) != null) top = next;
+            Assert.True(top == control || control.Contains(top), control.Name + " is not where the user sees it; on top there: " + top.Name);
+            return control;
+        }
+
+        private static T Reach<T>(Control window, string name) where T : Control
+        {
+            return Reach(window, Find<T>(window, name));
+        }
+
+        /// <summary>Clicks a control of the dialog the user can get at.</summary>
+        private static void Click(Control window, string name)
+        {
+            Ui.Call(Reach(window, Find<Control>(window, name)), "OnClick", EventArgs.Empty);
+        }
+
         [Fact]
-        public void EditCropAndTextWatermarkReachTheItemAndTheConversion()
+        public void EditSettingsOfEachTabReachTheItemAndTheConversion()
         {
             string path = Media.Video("edit-crop.mp4", 2, 160, 120);
             MainForm main = OpenWithVideo(path);
@@ -181,12 +206,21 @@ namespace VideoToFlash.Tests
                 List<Exception> errors = EditFromMainWindow(main, edit =>
                 {
                     playing = ParamLists.playStatus == Player_Status.Player_Start;
-                    Find<NumericUpDown>(edit, "LeftNum").Value = 10;
-                    Find<NumericUpDown>(edit, "TopNum").Value = 20;
-                    Ui.Click(edit, "TabWatermarkBtn");
-                    Ui.Click(edit, "rbTextType");
-                    Find<TextBox>(edit, "WaterText").Text = "Hello";
-                    Ui.Click(edit, "OkBtn");
+                    Reach<NumericUpDown>(edit, "LeftNum").Value = 10;
+                    Reach<NumericUpDown>(edit, "TopNum").Value = 20;
+                    Click(edit, "TabEffectBtn");
+                    Reach<Dradalor.Controls.PlayProgressBar>(edit, "EffectBright_Track").Value = 300;
+                    Click(edit, "Tab3DEffectBtn");
+                    Reach<ComboBox>(edit, "EffectBox_3d").SelectedIndex = 1;
+                    Click(edit, "TabAudioEffectBtn");
+                    Click(edit, "btn_subVol");
+                    Click(edit, "SetFadeInUpBtn");
+                    Click(edit, "TabTransitionBtn");
+                    Click(edit, "TranSetFadeInUpBtn");
+                    Click(edit, "TabWatermarkBtn");
+                    Click(edit, "rbTextType");
+                    Reach<TextBox>(edit, "WaterText").Text = "Hello";
+                    Click(edit, "OkBtn");
                 });
 
                 Assert.Empty(errors);
@@ -194,6 +228,11 @@ namespace VideoToFlash.Tests
                 Assert.Equal(2, item.ItemConfigInfo.WatermarkSelect);
                 MediaItem converted = ConvertItems(item).Single();
                 Assert.Equal(new[] { 10, 20, 150, 100 }, new[] { converted.CropX, converted.CropY, converted.CropW, converted.CropH });
+                Assert.Equal(100, converted.Brightness);
+                Assert.Equal(Effects_3D.Red_Blue, converted.EffectID_3d);
+                Assert.Equal(0.9f, converted.Volume, 2);
+                Assert.Equal(1, converted.FadeIn_length);
+                Assert.Equal(1, converted.Video_FadeIn_len);
                 Assert.Equal(Water_Type.it_Text, converted.WaterMarkInfo.watermartType);
                 Assert.Equal("Hello", converted.WaterMarkInfo.waterText);
 
@@ -220,27 +259,33 @@ namespace VideoToFlash.Tests
                 List<Exception> errors = EditFromMainWindow(main, edit =>
                 {
                     ImagePreviewList clips = Find<ImagePreviewList>(edit, "ImgPreList");
-                    Ui.Call(Ui.Get<List<PictureBox>>(clips, "_imageList")[1], "OnClick", EventArgs.Empty);
+                    Ui.Call(Reach(edit, Ui.Get<List<PictureBox>>(clips, "_imageList")[1]), "OnClick", EventArgs.Empty);
                     Assert.Equal(1, clips.SelectedIndex);
-                    Ui.Click(edit, "ClockwiseVideoBtn");
-                    Ui.Click(edit, "HorizontalVideoBtn");
-                    Ui.Click(edit, "TabEffectBtn");
-                    Find<Dradalor.Controls.PlayProgressBar>(edit, "EffectBright_Track").Value = 300;
-                    Find<ComboBox>(edit, "EffectBox").SelectedIndex = 1;
-                    Ui.Click(edit, "Tab3DEffectBtn");
-                    Find<ComboBox>(edit, "EffectBox_3d").SelectedIndex = 1;
-                    Ui.Click(edit, "TabAudioEffectBtn");
-                    Ui.Click(edit, "btn_subVol");
-                    Ui.Click(edit, "SetFadeInUpBtn");
-                    Ui.Click(edit, "TabTransitionBtn");
-                    Ui.Click(edit, "TranSetFadeInUpBtn");
-                    Ui.Click(edit, "TabWatermarkBtn");
-                    Ui.Click(edit, "rbImageType");
-                    Ui.Click(edit, "rbNone");
+                    // the smallest crop is 20 px square in the preview, so a square of the video when the preview has its shape
+                    NumericUpDown left = Reach<NumericUpDown>(edit, "LeftNum"), top = Reach<NumericUpDown>(edit, "TopNum");
+                    left.Value = left.Maximum;
+                    top.Value = top.Maximum;
+                    MediaItem smallest = Ui.Get<List<MediaItem>>(edit, "_itemOptions")[1];
+                    Assert.Equal(smallest.CropW, smallest.CropH);
+                    Click(edit, "ClockwiseVideoBtn");
+                    Click(edit, "HorizontalVideoBtn");
+                    Click(edit, "TabEffectBtn");
+                    Reach<Dradalor.Controls.PlayProgressBar>(edit, "EffectBright_Track").Value = 300;
+                    Reach<ComboBox>(edit, "EffectBox").SelectedIndex = 1;
+                    Click(edit, "Tab3DEffectBtn");
+                    Reach<ComboBox>(edit, "EffectBox_3d").SelectedIndex = 1;
+                    Click(edit, "TabAudioEffectBtn");
+                    Click(edit, "btn_subVol");
+                    Click(edit, "SetFadeInUpBtn");
+                    Click(edit, "TabTransitionBtn");
+                    Click(edit, "TranSetFadeInUpBtn");
+                    Click(edit, "TabWatermarkBtn");
+                    Click(edit, "rbImageType");
+                    Click(edit, "rbNone");
                     Ui.Click(edit, "PauseBtn");
                     Ui.Click(edit, "PlayBtn");
                     edited = Ui.Get<List<MediaItem>>(edit, "_itemOptions")[1];
-                    Ui.Click(edit, "ExitBtn");
+                    Click(edit, "ExitBtn");
                 });
 
                 Assert.Empty(errors);
@@ -253,6 +298,7 @@ namespace VideoToFlash.Tests
                 Assert.Equal(1, edited.FadeIn_length);
                 Assert.Equal(1, edited.Video_FadeIn_len);
                 MediaItem after = item.ItemConfigInfo.MediaItemInfo;
+                Assert.Equal(before.CropW, after.CropW);
                 Assert.Equal(before.RotateAngle, after.RotateAngle);
                 Assert.Equal(before.RotateFlip_X, after.RotateFlip_X);
                 Assert.Equal(before.Brightness, after.Brightness);
