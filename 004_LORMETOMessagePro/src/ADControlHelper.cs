@@ -187,7 +187,7 @@ namespace LORMETO.MessagePro
                         LogManager.WriteLineWarning("Skipped opening non-web url: " + adItem.Url);
                         break;
                     }
-                    Process.Start(browserUrl);
+                    Process.Start("Iexplore.exe", browserUrl);
                     break;             
             }
         }

@@ -902,7 +902,7 @@ namespace Dradalor.Client.VideoToFlash
             }
             if (this.OpenFolder_CheckBox.Checked)
             {
-                Process.Start("explorer.exe", "\"" + ParamLists.ConvertPath + "\"");
+                Process.Start("explorer.exe", "\"" + ParamLists.ConvertPath.TrimEnd('\\') + "\"");
             }
             if (this.ShutDown_CheckBox.Checked)
             {

@@ -266,7 +266,7 @@ namespace Dradalor.Client.VideoToFlash
             {
                 if (!Directory.Exists(ParamLists.ConvertPath))
                     Directory.CreateDirectory(ParamLists.ConvertPath);
-                Process.Start("explorer.exe", "\"" + ParamLists.ConvertPath + "\"");
+                Process.Start("explorer.exe", "\"" + ParamLists.ConvertPath.TrimEnd('\\') + "\"");
             }
         }
 
@@ -1004,6 +1004,7 @@ namespace Dradalor.Client.VideoToFlash
         private void cms_rightClickItem_Opening(object sender, CancelEventArgs e)
         {
             this.tsmi_customize.Enabled = true;
+            this.tsmi_delete.Enabled = true;
             this.tsmi_clip.Enabled = true;
             this.tsmi_edit.Enabled = true;
             if (playListView.SelectedItem != null)

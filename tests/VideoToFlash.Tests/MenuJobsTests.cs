@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Threading;
 using System.Windows.Forms;
 using Dradalor.Client.VideoToFlash;
 using ProjectInfoManager;
@@ -187,20 +185,15 @@ namespace VideoToFlash.Tests
                 Assert.True(Ui.PumpUntil(() => user.Messages.Count > 0));
                 Assert.Equal("Your current version is already the latest.", user.Messages[0]);
 
-                // Newer version, package not yet downloaded: the program hands over to LORMETO.Update.exe.
-                // (It does so once for each process of its name: under Mono, each mono process.)
-                string url = Serve("9.0.0");
+                // Newer version, package not yet downloaded: the program hands over to LORMETO.Update.exe, which
+                // downloads it. (It does so once for each process of its name: under Mono, each mono process.)
+                Serve("9.0.0");
                 ClickMenu("UpDate_MenuItem");
-                Assert.True(Ui.PumpUntil(() => user.Messages.Contains("File not found, file name is \"LORMETO.Update.exe\"."));
+                Assert.True(Ui.PumpUntil(() => File.Exists(Path.Combine(SysUp.tempUpdatePath, "setup-9.0.0.exe"))));
                 Assert.Equal("9.0.0", SysUp.AutoVersion);
                 UntilQuiet(user);
 
-                // Package downloaded (as LORMETO.Update.exe does) with the announced MD5: "Update now?"
-                Directory.CreateDirectory(SysUp.tempUpdatePath);
-                // (off the window's thread: Mono's synchronous WebClient stalls under its synchronization context)
-                Thread download = new Thread(() => new WebClient().DownloadFile(url + SysUp.UpdateFile, Path.Combine(SysUp.tempUpdatePath, SysUp.UpdateFile)));
-                download.Start();
-                Assert.True(Ui.PumpUntil(() => !download.IsAlive));
+                // The next check finds the package with the announced MD5: "Update now?"
                 user.Yes = false;
                 ClickMenu("UpDate_MenuItem");
                 Assert.True(Ui.PumpUntil(() => user.Messages.Any(m => m.EndsWith("Update now?"))));

@@ -147,11 +147,15 @@ namespace VideoToFlash.Tests
         {
             Add(Media.Video("single.mp4", 1, 160, 120));
             Ui.Click(main, "Single_IB");
+            // A first start: Program.Main makes the output folder, which did not exist yet, and ends its path with "\".
+            Directory.CreateDirectory(ParamLists.ConvertPath);
+            ParamLists.ConvertPath += @"\";
 
             string folder = Convert("single");
 
             AssertPlayerFiles(folder, "single");
-            ProcessStartInfo probe = new ProcessStartInfo("ffprobe", "-v error -show_entries format=format_name -of default=nw=1 \"" + Path.Combine(folder, "single.flv") + "\"")
+            // (ffprobe reads no "\" as a folder separator: GetFullPath writes the folder with "/" alone)
+            ProcessStartInfo probe = new ProcessStartInfo("ffprobe", "-v error -show_entries format=format_name -of default=nw=1 \"" + Path.Combine(Path.GetFullPath(folder), "single.flv") + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true };
             using (Process p = Process.Start(probe))
             {
