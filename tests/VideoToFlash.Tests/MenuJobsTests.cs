@@ -191,7 +191,7 @@ namespace VideoToFlash.Tests
                 // (It does so once for each process of its name: under Mono, each mono process.)
                 string url = Serve("9.0.0");
                 ClickMenu("UpDate_MenuItem");
-                Assert.True(Ui.PumpUntil(() => user.Messages.Contains("File not found, file name is \"LORMETO.Update.exe\"."));
+                Assert.True(Ui.PumpUntil(() => user.Messages.Contains("File not found, file name is \"LORMETO.Update.exe\".")));
                 Assert.Equal("9.0.0", SysUp.AutoVersion);
                 UntilQuiet(user);
 
