@@ -226,6 +226,18 @@ namespace Dradalor.Client.VideoToFlash
             return (long)Math.Round(seconds * 1000000m);
         }
 
+        /// <summary>
+        /// The value typed in the box, taken as its Value: Mono's NumericUpDown can keep its old Value under
+        /// typed text (once it has validated a typed value, it misses the next edit), and Add takes no focus.
+        /// </summary>
+        private static decimal TypedValue(NumericUpDown box)
+        {
+            decimal typed;
+            if (decimal.TryParse(box.Text, out typed))
+                box.Value = Math.Min(Math.Max(typed, box.Minimum), box.Maximum);
+            return box.Value;
+        }
+
         private void Items_ListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (_loading)
@@ -256,8 +268,8 @@ namespace Dradalor.Client.VideoToFlash
             if (_current < 0)
                 return;
             PlayListItem item = _items[_current];
-            long start = ToTime(Start_NumericUpDown.Value);
-            long end = ToTime(End_NumericUpDown.Value);
+            long start = ToTime(TypedValue(Start_NumericUpDown));
+            long end = ToTime(TypedValue(End_NumericUpDown));
             if (end <= start)
             {
                 MsgBox.Show("Error", "\n\r\n\r\n\r\n\rThe clip is empty: its end must be after its start.", ShowMessage.MsgBtn.Confirm, ShowMessage.MsgPicBox.Error);

@@ -129,13 +129,14 @@ namespace Dradalor.Client.VideoToFlash
                 foreach (PlayListItem pl in ParamLists.listConvertItem)
                 {
                     string curConvertFilePath = "";
+                    string curConvertName = pl.VideoOutName;
                     if (pl.Tag.ToString() == Video_State.Slides.ToString())
                     {
-                        curConvertFilePath = Video_State.Slides.ToString();
+                        curConvertFilePath = curConvertName = Video_State.Slides.ToString();
                     }
                     else if (pl.Tag.ToString() == Video_State.Merge.ToString())
                     {
-                        curConvertFilePath = Video_State.Merge.ToString();
+                        curConvertFilePath = curConvertName = Video_State.Merge.ToString();
                     }
                     else
                     {
@@ -147,19 +148,19 @@ namespace Dradalor.Client.VideoToFlash
                         return;
                     }
                     this.isConvertSuccess = false;
-                    ChangeDataState(Path.GetFileNameWithoutExtension(curConvertFilePath), ConvertState.Ing.ToString());
+                    ChangeDataState(curConvertName, ConvertState.Ing.ToString());
 
                     //生成FLV文件路径
                     flvOutFile = Path.GetDirectoryName(ParamLists.listConvertGroupOption[curConvertFilePath].OutputFilename)+ "\\Convert\\" + DateTime.Now.ToString("yyyyMMddhhmmss");
-                    flvFile = flvOutFile + "\\" + Path.GetFileNameWithoutExtension(curConvertFilePath) + ".flv";
-                    OutPutSwfPath = ParamLists.ConvertPath + "\\" + Path.GetFileNameWithoutExtension(curConvertFilePath) + "_" + DateTime.Now.ToString("yyyyMMddhhmmss");
+                    flvFile = flvOutFile + "\\" + curConvertName + ".flv";
+                    OutPutSwfPath = ParamLists.ConvertPath + "\\" + curConvertName + "_" + DateTime.Now.ToString("yyyyMMddhhmmss");
                     if (Directory.Exists(flvOutFile))
                     {
                         ParamLists.DeleteFolder(flvOutFile);
                     }
                     Directory.CreateDirectory(flvOutFile);
 
-                    thumFileName = Path.GetFileNameWithoutExtension(curConvertFilePath);
+                    thumFileName = curConvertName;
                     this.GetMediaOptionInfo(ref this.converterItemsInfo, ref this.converterItemsOption);
                     
                     IntPtr mediaItemInfo;
@@ -219,10 +220,10 @@ namespace Dradalor.Client.VideoToFlash
                     else
                     {
                         LogManager.WriteLine("The common.", InfoType.INFO);
-                        thumbailPath = Path.GetFileNameWithoutExtension(curConvertFilePath);
+                        thumbailPath = curConvertName;
                         int itemCount = 0;
-                        outConvertParamsPtr = this.GetOptionPtr(curConvertFilePath, flvOutFile, curConvertFilePath);
-                        thumbnailFile = flvOutFile + "\\" + Path.GetFileNameWithoutExtension(curConvertFilePath) + ".bmp";
+                        outConvertParamsPtr = this.GetOptionPtr(curConvertFilePath, flvOutFile, curConvertName + ".flv");
+                        thumbnailFile = flvOutFile + "\\" + curConvertName + ".bmp";
                         mediaItemInfo = this.GetMediaItemsPtr(this.converterItemsInfo[this.curConvertIndex], ParamLists.listConvertOption[curConvertFilePath], ref itemCount);
                         if (!this.isCanConvert)
                         {
@@ -606,7 +607,7 @@ namespace Dradalor.Client.VideoToFlash
                         Marshal.StructureToPtr(playeroptions, groupoptions.PlayerOption, false);
                         Marshal.StructureToPtr(opts, groupoptions.GenerateOption, false);
 
-                        string assignSWF = Path.GetFileNameWithoutExtension(curConvertFilePath) + ".swf";
+                        string assignSWF = curConvertName + ".swf";
                         groupoptions.OutputFilename = flvOutFile + "\\defalut.swf";
                         groupoptions.RegisterType = ParamLists.IsRegist;
                         groupoptions.isPreview = 0;
@@ -764,14 +765,14 @@ namespace Dradalor.Client.VideoToFlash
                                     file.Delete();
                                 }
                             }
-                            ChangeDataState(Path.GetFileNameWithoutExtension(curConvertFilePath), ConvertState.Finish.ToString());
+                            ChangeDataState(curConvertName, ConvertState.Finish.ToString());
 
                         }
                         else
                         {
                             LogManager.WriteLineError("Failed to generate FLV Player, recode=" + ret + ".");
                             ErrorMessage.Add(Path.GetFileNameWithoutExtension(curConvertFilePath));
-                            ChangeDataState(Path.GetFileNameWithoutExtension(curConvertFilePath), ConvertState.Error.ToString());
+                            ChangeDataState(curConvertName, ConvertState.Error.ToString());
                         }
                         for (int i = 0; i < groupoptions.MediaOptions.Length;i++ )
                         {
@@ -823,7 +824,7 @@ namespace Dradalor.Client.VideoToFlash
                     }
                     else
                     {
-                        ChangeDataState(Path.GetFileNameWithoutExtension(curConvertFilePath), ConvertState.Error.ToString());
+                        ChangeDataState(curConvertName, ConvertState.Error.ToString());
                         ErrorMessage.Add(Path.GetFileNameWithoutExtension(curConvertFilePath));
                         continue;
                     }

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -27,7 +30,8 @@ namespace VideoToFlash.Tests
             return main;
         }
 
-        /// <summary>In the Clip dialog: replaces the whole-video span by 0.2-1.0 s and 1.4-2.4 s.</summary>
+        /// <summary>In the Clip dialog: replaces the whole-video span by 0.2-1.0 s and 1.4-2.4 s, the second typed (no
+        /// Return) and added after an empty clip was refused.</summary>
         private static Func<Form, bool> TrimIntoTwoSpans(bool merge)
         {
             return form =>
@@ -40,8 +44,13 @@ namespace VideoToFlash.Tests
                 NumericUpDown end = (NumericUpDown)clip.Controls.Find("End_NumericUpDown", true)[0];
                 start.Value = 0.2m; end.Value = 1.0m;
                 Ui.Click(clip, "Add_IB");
-                start.Value = 1.4m; end.Value = 2.4m;
-                Ui.Click(clip, "Add_IB");
+                using (new User()) // answers the refusal (the calling User's timer is busy here)
+                {
+                    start.Text = "3"; end.Text = "2";
+                    Ui.Click(clip, "Add_IB");
+                    start.Text = "1.4"; end.Text = "2.4";
+                    Ui.Click(clip, "Add_IB");
+                }
                 ((CheckBox)clip.Controls.Find("Merge_CheckBox", true)[0]).Checked = merge;
                 Ui.Click(clip, "OK_IB");
                 return true;
@@ -79,6 +88,14 @@ namespace VideoToFlash.Tests
         private static long[] Span(MediaItem m)
         {
             return new[] { m.MediaStartPos, m.MediaEndPos };
+        }
+
+        private static double Seconds(string file)
+        {
+            ProcessStartInfo probe = new ProcessStartInfo("ffprobe", "-v error -show_entries format=duration -of default=nw=1:nk=1 \"" + file.Replace('\\', '/') + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(probe))
+                return double.Parse(p.StandardOutput.ReadToEnd(), CultureInfo.InvariantCulture);
         }
 
         [Fact]
@@ -129,6 +146,27 @@ namespace VideoToFlash.Tests
                 list.SelectedItem = second;
                 Assert.Equal(new[] { 1400000L, 2400000L }, Span(Play(main, 1)[0]));
                 Assert.Equal(new[] { 1400000L, 2400000L }, Span(ConvertItems(second).Single()));
+
+                // Converted together in Single mode, each piece gets its own folder, files and row state.
+                Directory.CreateDirectory(ParamLists.ConvertPath);
+                foreach (string old in Directory.GetDirectories(ParamLists.ConvertPath, "trim-split*"))
+                    Directory.Delete(old, true);
+                Converts converts = null;
+                using (User user = new User())
+                using (System.Windows.Forms.Timer closeOnFailure = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    user.OnForm = form => { if (form is Converts) converts = (Converts)form; return converts != null; };
+                    // as a user would, close the window a failed conversion leaves open, so that the test fails, not waits
+                    closeOnFailure.Tick += delegate { if (user.Messages.Any(m => m.StartsWith("Convert failed"))) converts.Close(); };
+                    closeOnFailure.Start();
+                    Ui.ConvertUnregistered(main);
+                }
+                Assert.Equal(new[] { "trim-split_1 Finish", "trim-split_2 Finish" }, Ui.Get<DataSet>(converts, "dsData").Tables["dtList"].Rows
+                    .Cast<DataRow>().Select(r => r["FilesName"] + " " + r["ConvertState"]).ToArray());
+                string[] folders = Directory.GetDirectories(ParamLists.ConvertPath, "trim-split*").OrderBy(f => f).ToArray();
+                Assert.Equal(new[] { "trim-split_1", "trim-split_2" }, folders.Select(f => Path.GetFileName(f.Substring(0, f.LastIndexOf('_')))).ToArray());
+                Assert.InRange(Seconds(Path.Combine(folders[0], "trim-split_1.flv")), 0.75, 0.9);
+                Assert.InRange(Seconds(Path.Combine(folders[1], "trim-split_2.flv")), 0.95, 1.1);
             }
             finally
             {
