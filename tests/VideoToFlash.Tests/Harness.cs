@@ -194,5 +194,19 @@ namespace VideoToFlash.Tests
             }
             return path;
         }
+
+        /// <summary>What ffprobe says of a file's entries ("format=duration"), as key=value lines.</summary>
+        public static string Probe(string file, string entries)
+        {
+            // (ffprobe reads no "\" as a folder separator)
+            ProcessStartInfo probe = new ProcessStartInfo("ffprobe", "-v error -show_entries " + entries + " -of default=nw=1 \"" + file.Replace('\\', '/') + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(probe))
+            {
+                string facts = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return facts;
+            }
+        }
     }
 }

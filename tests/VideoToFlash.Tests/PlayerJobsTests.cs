@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -155,15 +154,7 @@ namespace VideoToFlash.Tests
             string folder = Convert("single");
 
             AssertPlayerFiles(folder, "single");
-            // (ffprobe reads no "\" as a folder separator: GetFullPath writes the folder with "/" alone)
-            ProcessStartInfo probe = new ProcessStartInfo("ffprobe", "-v error -show_entries format=format_name -of default=nw=1 \"" + Path.Combine(Path.GetFullPath(folder), "single.flv") + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true };
-            using (Process p = Process.Start(probe))
-            {
-                string facts = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                Assert.Contains("format_name=flv", facts);
-            }
+            Assert.Contains("format_name=flv", Media.Probe(Path.Combine(folder, "single.flv"), "format=format_name"));
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -92,10 +91,7 @@ namespace VideoToFlash.Tests
 
         private static double Seconds(string file)
         {
-            ProcessStartInfo probe = new ProcessStartInfo("ffprobe", "-v error -show_entries format=duration -of default=nw=1:nk=1 \"" + file.Replace('\\', '/') + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true };
-            using (Process p = Process.Start(probe))
-                return double.Parse(p.StandardOutput.ReadToEnd(), CultureInfo.InvariantCulture);
+            return double.Parse(Media.Probe(file, "format=duration").Trim().Substring("duration=".Length), CultureInfo.InvariantCulture);
         }
 
         [Fact]
@@ -232,6 +228,23 @@ namespace VideoToFlash.Tests
             Ui.Call(Reach(window, Find<Control>(window, name)), "OnClick", EventArgs.Empty);
         }
 
+        /// <summary>Brightness and an effect, the 3-D effect, a lower volume and an audio fade-in, a video fade-in;
+        /// ends on the Watermark tab.</summary>
+        private static void SetOneSettingOnEachTab(Edit edit)
+        {
+            Click(edit, "TabEffectBtn");
+            Reach<Dradalor.Controls.PlayProgressBar>(edit, "EffectBright_Track").Value = 300;
+            Reach<ComboBox>(edit, "EffectBox").SelectedIndex = 1;
+            Click(edit, "Tab3DEffectBtn");
+            Reach<ComboBox>(edit, "EffectBox_3d").SelectedIndex = 1;
+            Click(edit, "TabAudioEffectBtn");
+            Click(edit, "btn_subVol");
+            Click(edit, "SetFadeInUpBtn");
+            Click(edit, "TabTransitionBtn");
+            Click(edit, "TranSetFadeInUpBtn");
+            Click(edit, "TabWatermarkBtn");
+        }
+
         [Fact]
         public void EditSettingsOfEachTabReachTheItemAndTheConversion()
         {
@@ -246,16 +259,7 @@ namespace VideoToFlash.Tests
                     playing = ParamLists.playStatus == Player_Status.Player_Start;
                     Reach<NumericUpDown>(edit, "LeftNum").Value = 10;
                     Reach<NumericUpDown>(edit, "TopNum").Value = 20;
-                    Click(edit, "TabEffectBtn");
-                    Reach<Dradalor.Controls.PlayProgressBar>(edit, "EffectBright_Track").Value = 300;
-                    Click(edit, "Tab3DEffectBtn");
-                    Reach<ComboBox>(edit, "EffectBox_3d").SelectedIndex = 1;
-                    Click(edit, "TabAudioEffectBtn");
-                    Click(edit, "btn_subVol");
-                    Click(edit, "SetFadeInUpBtn");
-                    Click(edit, "TabTransitionBtn");
-                    Click(edit, "TranSetFadeInUpBtn");
-                    Click(edit, "TabWatermarkBtn");
+                    SetOneSettingOnEachTab(edit);
                     Click(edit, "rbTextType");
                     Reach<TextBox>(edit, "WaterText").Text = "Hello";
                     Click(edit, "OkBtn");
@@ -307,17 +311,7 @@ namespace VideoToFlash.Tests
                     Assert.Equal(smallest.CropW, smallest.CropH);
                     Click(edit, "ClockwiseVideoBtn");
                     Click(edit, "HorizontalVideoBtn");
-                    Click(edit, "TabEffectBtn");
-                    Reach<Dradalor.Controls.PlayProgressBar>(edit, "EffectBright_Track").Value = 300;
-                    Reach<ComboBox>(edit, "EffectBox").SelectedIndex = 1;
-                    Click(edit, "Tab3DEffectBtn");
-                    Reach<ComboBox>(edit, "EffectBox_3d").SelectedIndex = 1;
-                    Click(edit, "TabAudioEffectBtn");
-                    Click(edit, "btn_subVol");
-                    Click(edit, "SetFadeInUpBtn");
-                    Click(edit, "TabTransitionBtn");
-                    Click(edit, "TranSetFadeInUpBtn");
-                    Click(edit, "TabWatermarkBtn");
+                    SetOneSettingOnEachTab(edit);
                     Click(edit, "rbImageType");
                     Click(edit, "rbNone");
                     Ui.Click(edit, "PauseBtn");
