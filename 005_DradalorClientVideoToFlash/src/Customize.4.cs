@@ -414,9 +414,9 @@ namespace Dradalor.Client.VideoToFlash
                     height = 300;
                 }
 
-                if (height > 1920)
+                if (height > 1080)
                 {
-                    height = 1920;
+                    height = 1080;
                 }
 
                 Height_NumUpDown.Value = this.videoConverOption.Height = height;

@@ -1009,7 +1009,7 @@ namespace Dradalor.Client.VideoToFlash
             this.tsmi_edit.Enabled = true;
             if (playListView.SelectedItem != null)
             {
-                if (playListView.ItemsList[0].Tag.ToString() != Video_State.NOT_MODEL.ToString())
+                if (ParamLists.video_State != Video_State.NOT_MODEL)
                 {
                     if (playListView.SelectedItem.Tag.ToString() == Video_State.NOT_MODEL.ToString())
                     {

@@ -363,16 +363,13 @@ namespace Dradalor.Client.VideoToFlash
                     int back = PreviewSWF();
                     if (back == 0)
                     {
-                        if (this.InvokeRequired)
+                        this.BeginInvoke(new Action(() =>
                         {
-                            this.Invoke(new Action(() =>
-                            {
-                                this.SetURL();
-                                ShockwaveFlash.Visible = true;
-                                BackWait_Picture.Visible = false;
-                                isSuccessFull = true;
-                            }));
-                        }
+                            this.SetURL();
+                            ShockwaveFlash.Visible = true;
+                            BackWait_Picture.Visible = false;
+                            isSuccessFull = true;
+                        }));
                     }
                     else
                     {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -88,7 +89,13 @@ namespace VideoToFlash.Tests
                     cust.BeginInvoke(new Action(() => { try { Fill(cust); } catch (Exception ex) { failure = ex; cust.Hide(); } }));
                     return true;
                 };
-                Ui.Click(main, "Customize_IB");
+                // Back in Single after Merge, the video's right-click menu offers Customize
+                Ui.Click(main, "Merge_IB");
+                Ui.Click(main, "Single_IB");
+                List.SelectedItem = List.ItemsList.Single(i => i.Tag.ToString() == Video_State.NOT_MODEL.ToString());
+                Ui.Call(main, "cms_rightClickItem_Opening", null, new System.ComponentModel.CancelEventArgs());
+                Assert.True(Ui.Get<ToolStripMenuItem>(main, "tsmi_customize").Enabled);
+                Ui.Call(main, "tsmi_customize_Click", null, EventArgs.Empty);
                 Assert.True(failure == null, failure + " | " + string.Join(" | ", user.Messages));
             }
             Assert.True((bool)Ui.Call(typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI"), "IsEnabled", main.Handle), "main window left disabled");
@@ -114,6 +121,19 @@ namespace VideoToFlash.Tests
             // Step 1: format
             ComboBox profile = Find<ComboBox>(cust, "Profile_comboBox");
             profile.SelectedIndex = profile.Items.Cast<ListItem>().ToList().FindIndex(i => i.Value == "FLV - Small Size");
+            // Proportional at 4:3: a width too large is cut to 1920 and its height to 1080; a later width still moves the height
+            NumericUpDown width = Find<NumericUpDown>(cust, "Width_NumeUpDown"), height = Find<NumericUpDown>(cust, "Height_NumUpDown");
+            CheckBox proportional = Find<CheckBox>(cust, "Proportional_CheckBox");
+            proportional.Checked = false;
+            width.Value = 400;
+            height.Value = 300;
+            proportional.Checked = true;
+            foreach (string[] typedAndSize in new[] { new[] { "5000", "1920x1080" }, new[] { "800", "800x600" } })
+            {
+                width.Text = typedAndSize[0];
+                Ui.Call(width, "ValidateEditText");
+                Assert.Equal(typedAndSize[1], width.Value + "x" + height.Value);
+            }
             Ui.Click(cust, "Next_IB");
             // Step 2: output files, the player inside the SWF
             Ui.Click(cust, "Inside_RadioButton");
@@ -187,8 +207,9 @@ namespace VideoToFlash.Tests
         [Fact]
         public void PreviewWritesThePlayerIntoThePreviewFolderAndLoadsItInTheFlashControl()
         {
-            Add(Media.Video("preview.mp4", 1, 160, 120));
-            string movie = null;
+            Add(Media.Video("preview.mp4", 1, 160, 120), Media.Video("preview-b.mp4", 1, 160, 120));
+            // Previews in a row, as a user makes them: each video in Single, then Merge and Slide, three times over
+            List<string> movies = new List<string>();
             using (User user = new User())
             {
                 user.OnForm = form =>
@@ -196,15 +217,21 @@ namespace VideoToFlash.Tests
                     if (!(form is Previews)) return false;
                     AxShockwaveFlashObjects.AxShockwaveFlash flash = Find<AxShockwaveFlashObjects.AxShockwaveFlash>(form, "ShockwaveFlash");
                     if (flash.Movie == "" && Ui.PumpUntil(() => flash.Movie != "") == false) { form.Close(); return true; }
-                    movie = flash.Movie;
-                    Ui.Click(form, "Exit_IB");
+                    movies.Add(flash.Movie);
+                    Ui.Click(form, movies.Count % 2 == 0 ? "Exit_IB" : "Close_IB");
                     return true;
                 };
-                Ui.Click(main, "Preview_IB");
+                string[] modes = { "Single_IB", "Single_IB", "Merge_IB", "Slide_IB" };
+                for (int step = 0; step < 3 * modes.Length; step++)
+                {
+                    Ui.Click(main, modes[step % modes.Length]);
+                    List.SelectedItem = List.ItemsList.Where(i => i.Tag.ToString() == ParamLists.video_State.ToString()).ElementAt(step % modes.Length == 1 ? 1 : 0);
+                    Ui.Click(main, "Preview_IB");
+                }
                 Assert.True(user.Messages.Count == 0, string.Join(" | ", user.Messages));
             }
-            Assert.NotNull(movie);
-            Assert.EndsWith("dradalorVtoF.swf?config=cfg.xml", movie);
+            Assert.Equal(12, movies.Count);
+            Assert.All(movies, movie => Assert.EndsWith("dradalorVtoF.swf?config=cfg.xml", movie));
             foreach (string file in new[] { "dradalorVtoF.swf", "cfg.xml", "medialist.xml", "dradalorVtoF.html", "swfobject.js" })
                 Assert.True(File.Exists(Path.Combine(ParamLists.PreviewOutPutPath, file)), file);
             System.Xml.XmlDocument cfg = new System.Xml.XmlDocument();
