@@ -879,14 +879,13 @@ namespace Dradalor.Client.VideoToFlash
 
         private void FinishAction()
         {
-            Action actionShow1 = delegate()
-            {
-                this.Convert_ProgressBar.MarqueeAnimationSpeed = 0;
-            };
             if (this.InvokeRequired)
             {
-                this.Invoke(actionShow1);
+                // the message boxes and the closing run on the window's thread
+                this.Invoke(new MethodInvoker(FinishAction));
+                return;
             }
+            this.Convert_ProgressBar.MarqueeAnimationSpeed = 0;
             if (!this.ShutDown_CheckBox.Checked)
             {
                 if (ErrorMessage.Count <= 0)
@@ -917,14 +916,7 @@ namespace Dradalor.Client.VideoToFlash
                 shutDown.Start();
                 shutDown.StandardInput.WriteLine("shutdown -s -t 0");
             }
-            if (this.InvokeRequired)
-            {
-                Action actionClose = delegate()
-                {
-                    this.Close();
-                };
-                this.Invoke(actionClose);
-            }
+            this.Close();
         }
 
         /// <summary>
@@ -1152,6 +1144,12 @@ namespace Dradalor.Client.VideoToFlash
         {
             try
             {
+                if (Thread.CurrentThread == this.serviceConvertThread)
+                {
+                    // the grid shows dtList: it changes on the window's thread
+                    this.BeginInvoke(new DelegChangeDataState(ChangeDataState), FilePath, state);
+                    return;
+                }
                 DataRow[] dad = this.dsData.Tables["dtList"].Select("FilesName='" + (FilePath ?? "").Replace("'", "''") + "'");
                 if (dad.Length != 0)
                 {

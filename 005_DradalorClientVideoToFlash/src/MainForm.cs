@@ -1557,7 +1557,7 @@ namespace Dradalor.Client.VideoToFlash
                     }
                 }
 
-                foreach (Process curproc in Process.GetProcesses())
+                foreach (Process curproc in Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName))
                 {
                     if (curproc.ProcessName == Process.GetCurrentProcess().ProcessName)
                     {

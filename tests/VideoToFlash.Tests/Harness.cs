@@ -147,23 +147,30 @@ namespace VideoToFlash.Tests
         }
 
         /// <summary>Convert_IB as an unregistered user: the registration window opens first and is answered with
-        /// Order Later, then the conversion runs; returns the messages shown.</summary>
-        public static List<string> ConvertUnregistered(MainForm main)
+        /// Order Later, then the conversion runs; returns the messages shown. A caller's User, if given, is the one
+        /// that answers (one User a box) and keeps its other windows.</summary>
+        public static List<string> ConvertUnregistered(MainForm main, User caller = null)
         {
             bool askedToRegister = false;
-            using (User user = new User())
+            User user = caller ?? new User();
+            Func<Form, bool> other = user.OnForm;
+            user.OnForm = form =>
             {
-                user.OnForm = form =>
-                {
-                    if (!(form is Regist)) return false;
-                    askedToRegister = true;
-                    Click(form, "OrderLater_IB");
-                    return true;
-                };
+                if (!(form is Regist)) return other != null && other(form);
+                askedToRegister = true;
+                Click(form, "OrderLater_IB");
+                return true;
+            };
+            try
+            {
                 Click(main, "Convert_IB");
                 Assert.True(askedToRegister);
                 Assert.True(user.Messages.Contains("Convert successfully."), string.Join(" | ", user.Messages));
                 return user.Messages;
+            }
+            finally
+            {
+                if (caller == null) user.Dispose();
             }
         }
 

@@ -155,7 +155,7 @@ namespace VideoToFlash.Tests
                     // as a user would, close the window a failed conversion leaves open, so that the test fails, not waits
                     closeOnFailure.Tick += delegate { if (user.Messages.Any(m => m.StartsWith("Convert failed"))) converts.Close(); };
                     closeOnFailure.Start();
-                    Ui.ConvertUnregistered(main);
+                    Ui.ConvertUnregistered(main, user);
                 }
                 Assert.Equal(new[] { "trim-split_1 Finish", "trim-split_2 Finish" }, Ui.Get<DataSet>(converts, "dsData").Tables["dtList"].Rows
                     .Cast<DataRow>().Select(r => r["FilesName"] + " " + r["ConvertState"]).ToArray());
