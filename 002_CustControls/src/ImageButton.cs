@@ -280,7 +280,8 @@ namespace CustControls
                 X = this.Padding.Left + 3;
             if (Y < this.Padding.Top + 3)
                 Y = this.Padding.Top + 3;
-            e.Graphics.DrawString(Text, this.Font, new SolidBrush(this.ForeColor), X, Y);
+            using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                e.Graphics.DrawString(Text, this.Font, brush, X, Y);
         }
 
         protected override void Dispose(bool disposing)
