@@ -95,8 +95,8 @@ namespace PublicUntility
 
             public ushort Data3;
 
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 8)]
-            public string Data4;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+            public byte[] Data4;
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace PublicUntility
         /// referenced from managed code for as long as native code may call it, or the garbage
         /// collector can reclaim it.
         /// </summary>
-        public delegate IntPtr PVideoEffectCreateInstance(ref EffectTemplate pTemplate, IntPtr lpParameter, ref byte VideoBuffer, int Width, int Height, long Duration);
+        public delegate IntPtr PVideoEffectCreateInstance(ref Effect pTemplate, IntPtr lpParameter, ref byte VideoBuffer, int Width, int Height, long Duration);
 
         public struct HBITMAP__
         {
@@ -188,7 +188,7 @@ namespace PublicUntility
             /// Return Type: int
             ///pTemplate: EffectTemplate*
             [DllImportAttribute("VideoBuilder.dll", EntryPoint = "EffectTemplateIndexOf", CallingConvention = CallingConvention.StdCall)]
-            public static extern int EffectTemplateIndexOf(ref EffectTemplate pTemplate);
+            public static extern int EffectTemplateIndexOf(ref EffectTemplate.Effect pTemplate);
 
             /// Return Type: VideoEffect*
             ///Clsid: GUID
@@ -203,7 +203,7 @@ namespace PublicUntility
             /// Return Type: void
             ///p: EffectTemplate*
             [DllImportAttribute("VideoBuilder.dll", EntryPoint = "EffectTemplateAdd", CallingConvention = CallingConvention.StdCall)]
-            public static extern void EffectTemplateAdd(ref EffectTemplate p);
+            public static extern void EffectTemplateAdd(ref EffectTemplate.Effect p);
 
             /// Return Type: void
             ///Clsid: GUID

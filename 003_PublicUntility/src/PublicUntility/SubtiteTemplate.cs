@@ -59,16 +59,15 @@ namespace PublicUntility
         }
 
         /// <summary>
-        /// Without a CharSet of its own, this struct uses Ansi marshaling, so Data4 takes 8 bytes
-        /// and the whole layout is 4 + 2 + 2 + 8 = 16 bytes.
+        /// Data4 is an inline array of 8 bytes, so the whole layout is 4 + 2 + 2 + 8 = 16 bytes.
         /// </summary>
         public struct GUID
         {
             public uint Data1;
             public ushort Data2;
             public ushort Data3;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 8)]
-            public string Data4;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+            public byte[] Data4;
         }
         #endregion
         #region NativeConstants
