@@ -170,7 +170,7 @@ namespace PublicUntility
 
             //将图片路径变个数组
             System.Xml.XmlElement XE;
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < 3 && i < SelListP.Count; i++)
             {
                 XE = (XmlElement)SelListP.Item(i);     //此XML中类型为元素,所以取它的属性
                 Int32 Sid = Convert.ToInt32(XE.GetAttribute("Id"));
@@ -233,6 +233,7 @@ namespace PublicUntility
                 if (PicArray[i] != null)
                 {
                     PicArray[i].Dispose();
+                    PicArray[i] = null;
                 }
 
             }
@@ -266,7 +267,6 @@ namespace PublicUntility
 
                 i_CtlTmp.BackColor = System.Drawing.Color.Transparent;
                 i_CtlTmp.MouNormal = GetPicBmp(ENormal);
-                i_CtlTmp.MouMouseOn = GetPicBmp(ENormal);
                 i_CtlTmp.MouMouseOn = GetPicBmp(EMouseHover);
                 i_CtlTmp.MouMouseDown = GetPicBmp(EMouseDown);
                 i_CtlTmp.MouDisabled = GetPicBmp(EDisabled);
@@ -316,6 +316,10 @@ namespace PublicUntility
 
         private System.Drawing.Bitmap GetPicBmp(Int32 ENormal)//根据区块获取区块取得图片图片
         {
+            if (ElementPicType < 1)
+            {
+                return null;
+            }
             System.Drawing.Bitmap TempB = PicArray[ElementPicType - 1];
             //分成4部分
             int iMove = 0;
@@ -507,7 +511,7 @@ namespace PublicUntility
         private void GetElementInfo(System.Xml.XmlNode SelNodeX)
         {
             InitElFont();
-            ClearData();
+            ClearData(true);
             ElementShowCaption = false;
 
             foreach (System.Xml.XmlNode SelNodeXChild in SelNodeX.ChildNodes)
@@ -597,7 +601,7 @@ namespace PublicUntility
                         break;
 
                     case "FontSize":
-                        ElementFont.EFontSize = Convert.ToInt32(SelNodeXChild.InnerText);
+                        ElementFont.EFontSize = Convert.ToSingle(SelNodeXChild.InnerText, System.Globalization.CultureInfo.InvariantCulture);
                         //界面元素字体大小
                         break;
                     case "FontName":
