@@ -350,6 +350,7 @@ namespace PublicUntility
                 _imageList[0].Dispose();
                 _imageList.RemoveAt(0);
             }
+            ChangeRollPic();
         }
 
 
@@ -470,6 +471,7 @@ namespace PublicUntility
             // this branch hides the bar; rollProportion then keeps its previous value.
             if (ShowPicPanel.Width <= ImageBorderPan.Width)
             {
+                RollPicLocationX = ImageBorderPan.Left;
                 RollPic.Visible = false;
 
                 return;
