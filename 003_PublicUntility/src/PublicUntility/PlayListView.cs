@@ -832,6 +832,8 @@ namespace PublicUntility
                     }
                     return false;
                 });
+            this.SortItems((Control)null);
+            this.UpdateTotalTime();
         }
         /// <summary>
         /// 清空所有项
@@ -846,6 +848,7 @@ namespace PublicUntility
             this.ItemsList.Clear();
             this.Controls.Clear();
             this._isClear = false;
+            this.Show();
         }
 
         /// <summary>
