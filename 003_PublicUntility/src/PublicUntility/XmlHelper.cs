@@ -2,8 +2,9 @@
  * Static helpers that edit one XML file per call. Each method loads the whole file into a fresh
  * XmlDocument, takes the first node matching an XPath expression, and reads or changes it; the
  * writing methods then save the whole document back to the same path. No state is shared between
- * calls, so each call sees what the previous call saved. Every exception is swallowed: Read then
- * returns an empty string, and the writers skip the save.
+ * calls, so each call sees what the previous call saved. Read and Delete swallow every exception:
+ * Read then returns an empty string and Delete skips the save; Insert and Update skip the save and
+ * pass the exception on to the caller.
  */
 using System;
 using System.Security;
@@ -106,6 +107,7 @@ namespace PublicUntility
             }
             catch (Exception)
             {
+                throw;
             }
         }
         /// <summary>    
@@ -140,6 +142,7 @@ namespace PublicUntility
             }
             catch (Exception)
             {
+                throw;
             }
         }
         /// <summary>    
