@@ -39,6 +39,10 @@ namespace LORMETO.MessagePro
             get { return _adControl; }
             set
             {
+                if (_adControl != null && value != _adControl)
+                {
+                    _adControl.Trigger -= this._adControl_Trigger;
+                }
                 if( value != null && value != _adControl)
                 {
                     value.Trigger += this._adControl_Trigger;
@@ -178,6 +182,7 @@ namespace LORMETO.MessagePro
                     {
                         setADDisable(adItem);
                     }
+                    adForm.Dispose();
                     break;
                 case ADOpenTypes.BROWSER:
                 default:
