@@ -39,12 +39,13 @@ namespace LORMETO.MessagePro
                     if (item[0] == '-')
                     {
                         lastArgv = item.Substring(1);
-                        parameters.Add(lastArgv, null);
+                        parameters[lastArgv] = null;
                         isLastArgvParm = true;
                     }
                     else if (isLastArgvParm && !string.IsNullOrEmpty(lastArgv))
                     {
                         parameters[lastArgv] = item;
+                        isLastArgvParm = false;
                     }
                 }
 
