@@ -12,7 +12,10 @@ namespace LORMETO.MessagePro
                 RegistryKey rk = root.OpenSubKey(path);
                 if (rk != null)
                 {
-                    result = rk.GetValue(name, result).ToString();
+                    using (rk)
+                    {
+                        result = rk.GetValue(name, result).ToString();
+                    }
                 }
             }
             catch 
@@ -33,8 +36,11 @@ namespace LORMETO.MessagePro
                 }
                 if (rk != null)
                 {
-                    rk.SetValue(name, value);
-                    result = true;
+                    using (rk)
+                    {
+                        rk.SetValue(name, value);
+                        result = true;
+                    }
                 }
             }
             catch 
@@ -51,7 +57,10 @@ namespace LORMETO.MessagePro
                 RegistryKey rk = root.OpenSubKey(path, true);
                 if (rk != null)
                 {
-                    rk.DeleteValue(name, false);
+                    using (rk)
+                    {
+                        rk.DeleteValue(name, false);
+                    }
                 }
             }
             catch 
