@@ -1,7 +1,10 @@
 /* Stand-in for user32.dll (Windows): the calls the program makes - SendMessage (posted to the Mono window
- * through X11, see x11post.c), SetWindowPos and ReleaseCapture (nothing to do under Mono: they succeed). */
+ * through X11, see x11post.c), SetWindowPos and ReleaseCapture (nothing to do under Mono: they succeed),
+ * DestroyIcon (frees the icon that shell32.c's ExtractIcon made). */
 #include <stdint.h>
 #include "x11post.h"
+
+int GdipDisposeImage(void *image);
 
 /* ffPlayer.NativeMethods.SendMessage(IntPtr, int, int, IntPtr): ParamLists.PlayVideo sends 1346 right after
  * Render, and MainForm.WndProc / Edit.DefWndProc handle it. Also the window-drag WM_SYSCOMMAND of
@@ -23,4 +26,11 @@ int32_t SetWindowPos(void *hwnd, void *after, int32_t x, int32_t y, int32_t cx, 
 int32_t ReleaseCapture(void)
 {
     return 1;
+}
+
+/* The forms destroy the icon handle from ExtractIcon once they hold a copy of it; here that handle is a
+ * libgdiplus image. TRUE when it was freed. */
+int32_t DestroyIcon(void *hicon)
+{
+    return GdipDisposeImage(hicon) == 0;
 }

@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Dradalor.Controls;
 using LORMETO.FaceManager;
@@ -239,8 +240,16 @@ namespace Dradalor.Client.VideoToFlash
             FaceOption.LoadFaceForControl(this);
             this.BuildDate_Label.Text = "Build " + ReleaseInfo.CreateTime;
             this.Version_Label.Text = "Version " + ReleaseInfo.Version;
-            this.Icon = Icon.FromHandle(PublicUntility.ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
+            IntPtr hIcon = PublicUntility.ParamLists.ExtractIcon(0, Application.ExecutablePath, 0);
+            using (Icon tmpIcon = Icon.FromHandle(hIcon))
+            {
+                this.Icon = (Icon)tmpIcon.Clone();
+            }
+            DestroyIcon(hIcon);
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
         #endregion
         #region Events
 
