@@ -99,7 +99,7 @@ namespace Dradalor.Client.VideoToFlash
         [ReadOnly(false)]
         [Description("Hide Previous and Next button or not.")]
         [DisplayName("Hide previous and next button")]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool IsHidePreviousAndNextbutton
         {
             get
@@ -112,7 +112,7 @@ namespace Dradalor.Client.VideoToFlash
         [Category("List and component")]
         [Description("Hide Slider button and Slider or not.")]
         [DisplayName("Hide playlist button")]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [ReadOnly(false)]
         public bool IsHidePlaylistButton
         {
