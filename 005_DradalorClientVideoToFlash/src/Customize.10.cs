@@ -289,7 +289,7 @@ namespace Dradalor.Client.VideoToFlash
                     this.videoCurrUsedDecorateOption.Height = (int)Math.Round(decimal.Parse(strArr[4]), 0);
                     this.videoCurrUsedDecorateOption.Origin = strArr[0];
                 }
-                if (this.Decorate_Url_TextBox.Text == "" || this.Decorate_Url_TextBox.Text == "Http://")
+                if (this.Decorate_Url_TextBox.Text == "" || string.Equals(this.Decorate_Url_TextBox.Text, "Http://", StringComparison.OrdinalIgnoreCase))
                 {
                     this.videoCurrUsedDecorateOption.ClickURL = "";
                 }
@@ -355,7 +355,7 @@ namespace Dradalor.Client.VideoToFlash
                     this.videoCurrUsedDecorateOption.Width = (int)double.Parse(strArr[3].ToString());
                     this.videoCurrUsedDecorateOption.Height = (int)double.Parse(strArr[4].ToString());
                     this.videoCurrUsedDecorateOption.Origin = strArr[0];
-                    if (this.Decorate_Url_TextBox.Text.Trim() != "" && this.Decorate_Url_TextBox.Text.Trim() != "http://")
+                    if (this.Decorate_Url_TextBox.Text.Trim() != "" && !string.Equals(this.Decorate_Url_TextBox.Text.Trim(), "http://", StringComparison.OrdinalIgnoreCase))
                     {
                         this.videoCurrUsedDecorateOption.ClickURL = Decorate_Url_TextBox.Text;
                     }
