@@ -143,7 +143,7 @@ namespace Dradalor.Client.VideoToFlash
                     {
                         GenerateOptionIntPtr = PublicUntility.ffPlayer.NativeMethods.createGenerateOption(ref GenerateOptionIntPtr);
                         TempGenerateOption = videoCurrUsedGenerateOption = (FPMUIGenerateOption)Marshal.PtrToStructure(GenerateOptionIntPtr, typeof(FPMUIGenerateOption));
-                        TempPlayOption.GroupOption = videoCurrUsedGenerateOption.groupOption = ParamLists.CurrUsedPtrGroupOptionPtr;
+                        TempGenerateOption.groupOption = videoCurrUsedGenerateOption.groupOption = ParamLists.CurrUsedPtrGroupOptionPtr;
                         InitGenerateOption();
                         ParamLists.CurrentUsedGroupOption.GenerateOption = GenerateOptionIntPtr;
                     }
@@ -364,6 +364,10 @@ namespace Dradalor.Client.VideoToFlash
                     if (item.FilePath.Contains("None"))
                     {
                         videoCurrUsedPlayOption.isShowPlayer = 0;
+                    }
+                    else
+                    {
+                        videoCurrUsedPlayOption.isShowPlayer = 1;
                     }
                 }
             }
