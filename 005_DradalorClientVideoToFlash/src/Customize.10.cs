@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -283,10 +284,10 @@ namespace Dradalor.Client.VideoToFlash
                         }
 
                     }
-                    this.videoCurrUsedDecorateOption.Offsettop = (int)Math.Round(decimal.Parse(strArr[2]), 0);
-                    this.videoCurrUsedDecorateOption.OffsetLeft = (int)Math.Round(decimal.Parse(strArr[1]), 0);
-                    this.videoCurrUsedDecorateOption.Width = (int)Math.Round(decimal.Parse(strArr[3]), 0);
-                    this.videoCurrUsedDecorateOption.Height = (int)Math.Round(decimal.Parse(strArr[4]), 0);
+                    this.videoCurrUsedDecorateOption.Offsettop = (int)Math.Round(decimal.Parse(strArr[2], CultureInfo.InvariantCulture), 0);
+                    this.videoCurrUsedDecorateOption.OffsetLeft = (int)Math.Round(decimal.Parse(strArr[1], CultureInfo.InvariantCulture), 0);
+                    this.videoCurrUsedDecorateOption.Width = (int)Math.Round(decimal.Parse(strArr[3], CultureInfo.InvariantCulture), 0);
+                    this.videoCurrUsedDecorateOption.Height = (int)Math.Round(decimal.Parse(strArr[4], CultureInfo.InvariantCulture), 0);
                     this.videoCurrUsedDecorateOption.Origin = strArr[0];
                 }
                 if (this.Decorate_Url_TextBox.Text == "" || string.Equals(this.Decorate_Url_TextBox.Text, "Http://", StringComparison.OrdinalIgnoreCase))
@@ -350,10 +351,10 @@ namespace Dradalor.Client.VideoToFlash
                         videoCurrUsedDecorateOption.FilePath = this.Decorate_Image_TextBox.Text;
                         this.videoCurrUsedDecorateOption.FileType = 3;
                     }
-                    this.videoCurrUsedDecorateOption.OffsetLeft = (int)double.Parse(strArr[1].ToString());
-                    this.videoCurrUsedDecorateOption.Offsettop = (int)double.Parse(strArr[2].ToString());
-                    this.videoCurrUsedDecorateOption.Width = (int)double.Parse(strArr[3].ToString());
-                    this.videoCurrUsedDecorateOption.Height = (int)double.Parse(strArr[4].ToString());
+                    this.videoCurrUsedDecorateOption.OffsetLeft = (int)double.Parse(strArr[1].ToString(), CultureInfo.InvariantCulture);
+                    this.videoCurrUsedDecorateOption.Offsettop = (int)double.Parse(strArr[2].ToString(), CultureInfo.InvariantCulture);
+                    this.videoCurrUsedDecorateOption.Width = (int)double.Parse(strArr[3].ToString(), CultureInfo.InvariantCulture);
+                    this.videoCurrUsedDecorateOption.Height = (int)double.Parse(strArr[4].ToString(), CultureInfo.InvariantCulture);
                     this.videoCurrUsedDecorateOption.Origin = strArr[0];
                     if (this.Decorate_Url_TextBox.Text.Trim() != "" && !string.Equals(this.Decorate_Url_TextBox.Text.Trim(), "http://", StringComparison.OrdinalIgnoreCase))
                     {

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
@@ -261,7 +262,7 @@ namespace Dradalor.Client.VideoToFlash
                             videoCurrUsedDecorateOption.FilePath = this.Decorate_Text_TextBox.Text;
                             videoCurrUsedDecorateOption.FontName = this.Decorate_Text_TextBox.Font.Name;
                             videoCurrUsedDecorateOption.FontSize = (int)(this.Decorate_Text_TextBox.Font.Size);
-                            videoCurrUsedDecorateOption.FontStyle = this.Decorate_Text_TextBox.Font.Style.ToString();
+                            videoCurrUsedDecorateOption.FontStyle = GetTextStr(this.Decorate_Text_TextBox.Font);
                             videoCurrUsedDecorateOption.FontG = this.Decorate_Text_ColorIB.SetColor.G;
                             videoCurrUsedDecorateOption.FontR = this.Decorate_Text_ColorIB.SetColor.R;
                             videoCurrUsedDecorateOption.FontB = this.Decorate_Text_ColorIB.SetColor.B;
@@ -271,10 +272,10 @@ namespace Dradalor.Client.VideoToFlash
                             videoCurrUsedDecorateOption.FilePath = this.Decorate_Image_TextBox.Text;
                         }
                         //save all the data.
-                        videoCurrUsedDecorateOption.Offsettop = (int)double.Parse(sp[2].ToString());
-                        videoCurrUsedDecorateOption.OffsetLeft = (int)double.Parse(sp[1].ToString());
-                        videoCurrUsedDecorateOption.Width = (int)double.Parse(sp[3].ToString());
-                        videoCurrUsedDecorateOption.Height = (int)double.Parse(sp[4].ToString());
+                        videoCurrUsedDecorateOption.Offsettop = (int)double.Parse(sp[2].ToString(), CultureInfo.InvariantCulture);
+                        videoCurrUsedDecorateOption.OffsetLeft = (int)double.Parse(sp[1].ToString(), CultureInfo.InvariantCulture);
+                        videoCurrUsedDecorateOption.Width = (int)double.Parse(sp[3].ToString(), CultureInfo.InvariantCulture);
+                        videoCurrUsedDecorateOption.Height = (int)double.Parse(sp[4].ToString(), CultureInfo.InvariantCulture);
                         videoCurrUsedDecorateOption.Origin = sp[0];
                     }//end if(objJS != null)
                 }//end if(caption)
@@ -493,7 +494,7 @@ namespace Dradalor.Client.VideoToFlash
 
                 PublicUntility.ParamLists.Video_FrameRateType = "23.97";
             }
-            else if (li.Value.Trim() == "14.98 fps")
+            else if (li.Key.Trim() == "14.98 fps")
             {
                 this.videoConverOption.frame_den = 15000;
                 this.videoConverOption.frame_num = 1001;
@@ -743,7 +744,7 @@ namespace Dradalor.Client.VideoToFlash
                         string[] sp = objJS.ToString().Split(',');
                         if (isText)
                         {
-                            SetText("", lbl_DecorateVisible.Name, lbl_DecorateVisible.Size.ToString(), Decorate_Text_ColorIB.SetColor.ToArgb().ToString(), lbl_DecorateVisible.Font.Style.ToString(), sp[0], sp[1], sp[2], sp[3], sp[4], webBrowser.Width.ToString(), webBrowser.Height.ToString());
+                            SetText("", lbl_DecorateVisible.Font.Name, lbl_DecorateVisible.Font.Size.ToString(), Decorate_Text_ColorIB.SetColor.ToArgb().ToString(), lbl_DecorateVisible.Font.Style.ToString(), sp[0], sp[1], sp[2], sp[3], sp[4], webBrowser.Width.ToString(), webBrowser.Height.ToString());
 
                         }
                         else
@@ -761,6 +762,7 @@ namespace Dradalor.Client.VideoToFlash
         private void Decoraate_Text_Label_Click(object sender, EventArgs e)
         {
             this.Decorate_Add_CheckBox.Checked = !this.Decorate_Add_CheckBox.Checked;
+            Decorate_Add_CheckBox_Click(this.Decorate_Add_CheckBox, EventArgs.Empty);
         }
 
         private void Decorate_Text_TextBox_Leave(object sender, EventArgs e)
@@ -804,10 +806,12 @@ namespace Dradalor.Client.VideoToFlash
             try
             {
 
-                Graphics g = Graphics.FromHwnd(Decorate_Text_TextBox.Handle);
-                SizeF size = g.MeasureString(Decorate_Text_TextBox.Text, lbl_DecorateVisible.Font);
-                b = (int)(size.Width + 0.99);
-                h = (int)(size.Height + 0.99);
+                using (Graphics g = Graphics.FromHwnd(Decorate_Text_TextBox.Handle))
+                {
+                    SizeF size = g.MeasureString(Decorate_Text_TextBox.Text, lbl_DecorateVisible.Font);
+                    b = (int)(size.Width + 0.99);
+                    h = (int)(size.Height + 0.99);
+                }
             }
             catch (Exception)
             {
@@ -834,10 +838,10 @@ namespace Dradalor.Client.VideoToFlash
                     webBrowser.Width.ToString(), 
                     webBrowser.Height.ToString());
 
-                TempDecorateOption.Offsettop = videoCurrUsedDecorateOption.Offsettop = (int)double.Parse(sp[2]);
-                TempDecorateOption.OffsetLeft = videoCurrUsedDecorateOption.OffsetLeft = (int)double.Parse(sp[1]);
-                TempDecorateOption.Width = videoCurrUsedDecorateOption.Width = (int)double.Parse(fontWidth);
-                TempDecorateOption.Height = videoCurrUsedDecorateOption.Height = (int)double.Parse(fontHeight);
+                TempDecorateOption.Offsettop = videoCurrUsedDecorateOption.Offsettop = (int)double.Parse(sp[2], CultureInfo.InvariantCulture);
+                TempDecorateOption.OffsetLeft = videoCurrUsedDecorateOption.OffsetLeft = (int)double.Parse(sp[1], CultureInfo.InvariantCulture);
+                TempDecorateOption.Width = videoCurrUsedDecorateOption.Width = (int)double.Parse(fontWidth, CultureInfo.InvariantCulture);
+                TempDecorateOption.Height = videoCurrUsedDecorateOption.Height = (int)double.Parse(fontHeight, CultureInfo.InvariantCulture);
                 TempDecorateOption.Origin = videoCurrUsedDecorateOption.Origin = sp[0];
 
                 TempDecorateOption.FilePath = videoCurrUsedDecorateOption.FilePath = Decorate_Text_TextBox.Text;

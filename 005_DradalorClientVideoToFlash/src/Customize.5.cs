@@ -8,6 +8,7 @@ namespace Dradalor.Client.VideoToFlash
     using LORMETO.MessagePro;
     using ProFile.Controls;
     using System;
+    using System.Globalization;
     using System.Windows.Forms;
 
     public partial class Customize : FormBase
@@ -19,10 +20,10 @@ namespace Dradalor.Client.VideoToFlash
             {
                 string[] str = obj2.ToString().Split(new char[] { ',' });
                 this.SetImage(this.Decorate_Image_TextBox.Text, str[0], str[1], str[2], str[3], str[4], this.webBrowser.Width.ToString(), this.webBrowser.Height.ToString());
-                this.TempDecorateOption.Offsettop = videoCurrUsedDecorateOption.Offsettop = (int) double.Parse(str[2]);
-                this.TempDecorateOption.OffsetLeft = videoCurrUsedDecorateOption.OffsetLeft = (int) double.Parse(str[1]);
-                this.TempDecorateOption.Width = videoCurrUsedDecorateOption.Width = (int) double.Parse(str[3]);
-                this.TempDecorateOption.Height = videoCurrUsedDecorateOption.Height = (int) double.Parse(str[4]);
+                this.TempDecorateOption.Offsettop = videoCurrUsedDecorateOption.Offsettop = (int) double.Parse(str[2], CultureInfo.InvariantCulture);
+                this.TempDecorateOption.OffsetLeft = videoCurrUsedDecorateOption.OffsetLeft = (int) double.Parse(str[1], CultureInfo.InvariantCulture);
+                this.TempDecorateOption.Width = videoCurrUsedDecorateOption.Width = (int) double.Parse(str[3], CultureInfo.InvariantCulture);
+                this.TempDecorateOption.Height = videoCurrUsedDecorateOption.Height = (int) double.Parse(str[4], CultureInfo.InvariantCulture);
                 this.TempDecorateOption.Origin = videoCurrUsedDecorateOption.Origin = str[0];
                 this.TempDecorateOption.FilePath = videoCurrUsedDecorateOption.FilePath = this.Decorate_Image_TextBox.Text;
             }
