@@ -213,14 +213,18 @@ namespace Dradalor.Client.VideoToFlash
             Label label = (Label) sender;
             if (Convert.ToBoolean(label.AccessibleDefaultActionDescription))
             {
-                System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Blue, 3f);
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Blue, 3f))
+                {
                 pen.DashStyle =  System.Drawing.Drawing2D.DashStyle.Dot;
                 graphics.DrawRectangle(pen, 0, 0, label.Width - 1, label.Height - 1);
+                }
             }
             if (!Convert.ToBoolean(label.AccessibleDefaultActionDescription))
             {
-                System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Transparent);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Transparent))
+                {
                 graphics.FillRectangle(brush, 0, 0, label.Width - 1, label.Height - 1);
+                }
             }
         }
 
