@@ -176,10 +176,12 @@ namespace Dradalor.Client.VideoToFlash
                     IntPtr ptrInput = Marshal.StringToHGlobalUni(strFIn);
                     IntPtr ptrTHPath = Marshal.StringToHGlobalUni(thumbnail);
                     int nresult = NativeMethods.VideoToFlash_GetMediaInfo(ptrInput, ptrTHPath, out ptrdata, 0);
+                    Marshal.FreeHGlobal(ptrInput);
+                    Marshal.FreeHGlobal(ptrTHPath);
                     if (nresult == 0)
                     {
                         MediaInfo minfo = (MediaInfo)(Marshal.PtrToStructure(ptrdata, typeof(MediaInfo)));
-                        itemTime = (int)minfo.m_Duration / 1000000;//时间 转成秒
+                        itemTime = (int)(minfo.m_Duration / 1000000);//时间 转成秒
                     }
 
                 }
@@ -209,7 +211,7 @@ namespace Dradalor.Client.VideoToFlash
                     baseProperty.IsHideFullscreenButton = videoCurrUsedPlayOption.isHideFullscreenBtn == 1 ? true : false;
                     if (videoCurrUsedGenerateOption.swfType == 2)
                     {
-                        baseProperty.IsHidePlaylistButton = videoCurrUsedPlayOption.isHidePreNextBtn == 1 ? true : false;
+                        baseProperty.IsHidePlaylistButton = videoCurrUsedPlayOption.isHidePlaylistBtn == 1 ? true : false;
                         baseProperty.IsHidePreviousAndNextbutton = videoCurrUsedPlayOption.isHidePreNextBtn == 1 ? true : false;
                         if (videoCurrUsedPlayOption.VideoListStyle == "none")
                             baseProperty.VideolistStyle = BaseOptionProperty.VideoListStyle.none;
