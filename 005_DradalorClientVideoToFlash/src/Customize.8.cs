@@ -64,10 +64,17 @@ namespace Dradalor.Client.VideoToFlash
                     points[i] = new Point(Convert.ToInt32(strArray2[0]), Convert.ToInt32(strArray2[1]));
                 }
             }
-            GraphicsPath path = new GraphicsPath();
-            path.AddPolygon(points);
-            Region region = new Region(path);
-            property.SetValue(this, region, null);
+            using (GraphicsPath path = new GraphicsPath())
+            {
+                path.AddPolygon(points);
+                Region region = new Region(path);
+                Region oldRegion = (Region)property.GetValue(this, null);
+                property.SetValue(this, region, null);
+                if (oldRegion != null)
+                {
+                    oldRegion.Dispose();
+                }
+            }
         }
 
         private string GetRegion(int step)
@@ -102,7 +109,7 @@ namespace Dradalor.Client.VideoToFlash
                     switch (GroupName)
                     {
                         case "Player":
-                            Dradalor.Controls.PicGroupItem item = new Dradalor.Controls.PicGroupItem(ThumbAsJPG(Image.FromFile(info2.FullName), ThumbailWidth, ThumbailHeight, false), PictureWidth, PictureHeight, path + @"\Player_" + str2, Path.GetFileNameWithoutExtension(info2.FullName), info2.FullName, GroupName);
+                            Dradalor.Controls.PicGroupItem item = new Dradalor.Controls.PicGroupItem(this.ThumbFromFile(info2.FullName, ThumbailWidth, ThumbailHeight), PictureWidth, PictureHeight, path + @"\Player_" + str2, Path.GetFileNameWithoutExtension(info2.FullName), info2.FullName, GroupName);
                             item.PicItemType = Dradalor.Controls.PicGroupItem.ItemType.Player;
                             item.ItemClick += new Dradalor.Controls.PicGroupItem._ItemClick(this.picItemBackGroup_ItemClick);
                             list.Add(item);
@@ -115,7 +122,7 @@ namespace Dradalor.Client.VideoToFlash
                             break;
 
                         case "Effect":
-                            Dradalor.Controls.PicGroupItem item2 = new Dradalor.Controls.PicGroupItem(ThumbAsJPG(Image.FromFile(info2.FullName), ThumbailWidth, ThumbailHeight, false), PictureWidth, PictureHeight, path + @"\Effect_" + str2, Path.GetFileNameWithoutExtension(info2.FullName), info2.FullName, GroupName);
+                            Dradalor.Controls.PicGroupItem item2 = new Dradalor.Controls.PicGroupItem(this.ThumbFromFile(info2.FullName, ThumbailWidth, ThumbailHeight), PictureWidth, PictureHeight, path + @"\Effect_" + str2, Path.GetFileNameWithoutExtension(info2.FullName), info2.FullName, GroupName);
                             item2.PicItemType = Dradalor.Controls.PicGroupItem.ItemType.Effect;
                             item2.ItemClick += new Dradalor.Controls.PicGroupItem._ItemClick(this.picItemBackGroup_ItemClick);
                             list.Add(item2);
@@ -128,7 +135,7 @@ namespace Dradalor.Client.VideoToFlash
                             break;
 
                         case "Preloader":
-                            Dradalor.Controls.PicGroupItem item3 = new Dradalor.Controls.PicGroupItem(ThumbAsJPG(Image.FromFile(info2.FullName), ThumbailWidth, ThumbailHeight, false), PictureWidth, PictureHeight, path + @"\Preloader_" + str2, Path.GetFileNameWithoutExtension(info2.FullName), info2.FullName, GroupName);
+                            Dradalor.Controls.PicGroupItem item3 = new Dradalor.Controls.PicGroupItem(this.ThumbFromFile(info2.FullName, ThumbailWidth, ThumbailHeight), PictureWidth, PictureHeight, path + @"\Preloader_" + str2, Path.GetFileNameWithoutExtension(info2.FullName), info2.FullName, GroupName);
                             item3.PicItemType = Dradalor.Controls.PicGroupItem.ItemType.Preloader;
                             item3.ItemClick += new Dradalor.Controls.PicGroupItem._ItemClick(this.picItemBackGroup_ItemClick);
                             list.Add(item3);
@@ -143,6 +150,14 @@ namespace Dradalor.Client.VideoToFlash
                 }
             }
             ParentGroup.ListSubItem = list;
+        }
+
+        private Bitmap ThumbFromFile(string fileName, int DestWidth, int DestHeight)
+        {
+            using (Image originImage = Image.FromFile(fileName))
+            {
+                return this.ThumbAsJPG(originImage, DestWidth, DestHeight, false);
+            }
         }
 
         public Bitmap ThumbAsJPG(Image OriginImage, int DestWidth, int DestHeight, bool isTile = false)
@@ -318,7 +333,7 @@ namespace Dradalor.Client.VideoToFlash
                         item.defaultValue = element2.InnerText;
                         continue;
                     }
-                    if ((element2.LocalName == "ListItem") || ((element2.LocalName == "ListItem") && (element2.GetAttribute("lang") == "en_us")))
+                    if ((element2.LocalName == "ListItem") && ((element2.GetAttribute("lang") == "") || (element2.GetAttribute("lang") == "en_us")))
                     {
                         listitem = element2.InnerText;
                         continue;
