@@ -236,7 +236,7 @@ namespace Dradalor.Client.VideoToFlash
             OpenFileDialog fileDialog = new OpenFileDialog();
             fileDialog.ValidateNames = true;
             fileDialog.AddExtension = true;
-            fileDialog.Multiselect = true;
+            fileDialog.Multiselect = false;
             fileDialog.CheckFileExists = true;
             fileDialog.RestoreDirectory = true;
             if (Formart.Length == 0)
@@ -310,7 +310,7 @@ namespace Dradalor.Client.VideoToFlash
                 else
                 {
                     //如果数据文件夹不存在，就建一个
-                    string strName = Path.GetFileName(FilePathName);
+                    string strName = Path.GetFileNameWithoutExtension(FilePathName) + ".jpg";
                     if (!Directory.Exists(ParamLists.TempPicturePath + "\\NewImage"))
                     {
                         Directory.CreateDirectory(ParamLists.TempPicturePath + "\\NewImage");
@@ -325,6 +325,7 @@ namespace Dradalor.Client.VideoToFlash
                     {
                         image.Save(ParamLists.TempPicturePath + "\\NewImage\\" + NewFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
+                    image.Dispose();
                     return ParamLists.TempPicturePath + "\\NewImage\\" + NewFileName;
                 }
             }
@@ -597,6 +598,7 @@ namespace Dradalor.Client.VideoToFlash
                         MsgBox.Show("Error", "\r\n\r\n\r\nPreview fail.\r"
                             + "Display image in \"Head\" is not existed.", LORMETO.MessagePro.ShowMessage.MsgBtn.Confirm, LORMETO.MessagePro.ShowMessage.MsgPicBox.Error);
                         //预览失败,使预览按钮失效
+                        this.videoCurrUsedGenerateOption.swfType = Type;
                         return;
                     }
                 }
@@ -632,6 +634,7 @@ namespace Dradalor.Client.VideoToFlash
                         MsgBox.Show("Error", "\r\n\r\n\r\nPreview fail.\r"
                             + "Display image in \"Tail\" is not existed.", LORMETO.MessagePro.ShowMessage.MsgBtn.Confirm, LORMETO.MessagePro.ShowMessage.MsgPicBox.Error);
                         //预览失败,使预览按钮失效
+                        this.videoCurrUsedGenerateOption.swfType = Type;
                         return;
                     }
                 }
@@ -661,6 +664,7 @@ namespace Dradalor.Client.VideoToFlash
                 {
                     File.Copy(decorateOption.FilePath, ParamLists.PreviewOutPutPath + "\\" + Path.GetFileName(decorateOption.FilePath));
                 }
+                Marshal.StructureToPtr(decorateOption, this.ptrInsertDecorate, false);
             }
             #endregion
 

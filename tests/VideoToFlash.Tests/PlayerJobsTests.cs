@@ -159,6 +159,8 @@ namespace VideoToFlash.Tests
             tail.Text = "Thanks";
             Ui.Call(tail, "OnLeave", EventArgs.Empty);
             Assert.True(ready());
+            // The live preview shows the overlay text too
+            Assert.Contains("Sample overlay", File.ReadAllText(Path.Combine(ParamLists.PreviewOutPutPath, "cfg.xml")));
             Ui.Click(cust, "OK_IB");
         }
 
