@@ -61,7 +61,7 @@ namespace Dradalor.Client.VideoToFlash
                                             convertOption.frame_num = 1001;
                                             continue;
                                         }
-                                        else if (value.Trim().Contains("0.0"))
+                                        else if (value.Trim() == "0.0")
                                         {
                                             convertOption.frame_den = 24000;
                                             convertOption.frame_num = 1001;
@@ -75,7 +75,7 @@ namespace Dradalor.Client.VideoToFlash
                                         }
                                         else
                                         {
-                                            convertOption.frame_den = (Convert.ToInt32(value.Trim())) * 1000;
+                                            convertOption.frame_den = (int)Math.Round(double.Parse(value.Trim(), System.Globalization.CultureInfo.InvariantCulture) * 1000);
                                             convertOption.frame_num = 1000;
 
                                         }
