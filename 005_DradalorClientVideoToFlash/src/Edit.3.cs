@@ -524,7 +524,7 @@ namespace Dradalor.Client.VideoToFlash
                 IMG_Glasses.ImageList.Add(EffectBox_3d.Greenred);
                 IMG_Glasses.ImageList.Add(EffectBox_3d.Yellowblue);
             }
-            for (int index = 0; index < fieldNames_effect.Length; index++)
+            for (int index = 0; index < fieldNames_effect3D.Length; index++)
             {
                 var item = new NewComboboxItem {Value = Convert.ToInt32(fieldNames_effect3D[index].GetValue(null))};
                 item.Text = fieldNames_effect3D[index].Name.Replace("_", " ");
@@ -589,13 +589,14 @@ namespace Dradalor.Client.VideoToFlash
                 {
                     separatorIndex = temp.Length;
                 }
-                TitleLab.Text = temp.Substring(0, separatorIndex) + ": " + _items[ImgPreList.SelectedIndex].VideoOutName;
+                TitleLab.Text = temp.Substring(0, separatorIndex) + ": " + _items[ImgPreList.SelectedIndex + this.offset].VideoOutName;
                 Graphics gs = CreateGraphics();
                 int offset = 0;
                 while (gs.MeasureString(TitleLab.Text.Substring(0, TitleLab.Text.Length - offset), TitleLab.Font).Width > 130f)
                 {
                     offset++;
                 }
+                gs.Dispose();
 
                 TitleLab.Text = TitleLab.Text.Substring(0, TitleLab.Text.Length - offset) + (offset > 0 ? ".." : "");
             }
