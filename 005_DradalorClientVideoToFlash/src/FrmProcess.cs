@@ -73,6 +73,7 @@ namespace Dradalor.Client.VideoToFlash
             // Pixels outside the polygon are neither drawn nor hit-tested, which gives the window
             // its rounded outline.
             this.Region = new Region(gpath);
+            gpath.Dispose();
             
         }
         #region
