@@ -33,7 +33,9 @@ namespace Dradalor.Client.VideoToFlash
             // ShowDialog blocks until the box closes, so isYES is read only after the user has
             // answered.
             cMsgBox.ShowDialog();
-            return cMsgBox.isYES;
+            bool isYes = cMsgBox.isYES;
+            cMsgBox.Dispose();
+            return isYes;
         }
      
     }
@@ -64,7 +66,9 @@ namespace Dradalor.Client.VideoToFlash
             // MsgResult is read only after the modal box has closed, for the same reason as in
             // MsgBox.Show.
             cMsgBox.ShowDialog();
-            return cMsgBox.MsgResult;
+            string msgResult = cMsgBox.MsgResult;
+            cMsgBox.Dispose();
+            return msgResult;
         }
     }
 }
