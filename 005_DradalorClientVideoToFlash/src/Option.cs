@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CustControls;
 using PublicUntility;
@@ -19,8 +20,16 @@ namespace Dradalor.Client.VideoToFlash
             LORMETO.FaceManager.FaceOption.LoadFaceForControl(this);
             this.SetControlParent();
 
-            this.Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
+            IntPtr hIcon = ParamLists.ExtractIcon(0, Application.ExecutablePath, 0);
+            using (Icon extracted = Icon.FromHandle(hIcon))
+            {
+                this.Icon = (Icon)extracted.Clone();
+            }
+            DestroyIcon(hIcon);
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
         bool isCheck;
         #region "方法重载"
         private void Option_Load(object sender, EventArgs e)
@@ -40,11 +49,13 @@ namespace Dradalor.Client.VideoToFlash
                 this.SavePictureFormart_Combox.DisplayMember = "key";
                 this.SavePictureFormart_Combox.ValueMember = "value";
                 this.SavePictureFormart_Combox.SelectedValue = ParamLists.pictureExtension;
+                this.SavePicturePath_Text.Text = ParamLists.PhotoSavePath;
+                this.SavePicturePath_Text.ReadOnly = true;
 
                 //添加多语言选项
                 DirectoryInfo langDir = new DirectoryInfo(Application.StartupPath + "\\lang");
                 List<ListItem> langList = new List<ListItem>();
-                foreach (FileInfo lang in langDir.GetFiles())
+                foreach (FileInfo lang in langDir.Exists ? langDir.GetFiles() : new FileInfo[0])
                 {
                     ListItem langItem = new ListItem(Path.GetFileNameWithoutExtension(lang.FullName), lang.Name);
                     langList.Add(langItem);
@@ -52,13 +63,14 @@ namespace Dradalor.Client.VideoToFlash
                 this.Language_Combox.DataSource = langList;
                 this.Language_Combox.DisplayMember = "key";
                 this.Language_Combox.ValueMember = "value";
-                this.Language_Combox.SelectedIndex = 0;
+                if (langList.Count > 0)
+                    this.Language_Combox.SelectedIndex = 0;
 
                 //添加皮肤选项
                 DirectoryInfo skinDir = new DirectoryInfo(Application.StartupPath + "\\Skins");
                 List<ListItem> skinList = new List<ListItem>();
                 ListItem skinItem;
-                foreach (DirectoryInfo skin in skinDir.GetDirectories())
+                foreach (DirectoryInfo skin in skinDir.Exists ? skinDir.GetDirectories() : new DirectoryInfo[0])
                 {
                     skinItem = new ListItem(Path.GetFileNameWithoutExtension(skin.FullName), skin.Name);
                     skinList.Add(skinItem);
@@ -66,9 +78,8 @@ namespace Dradalor.Client.VideoToFlash
                 this.Skin_Combox.DataSource = skinList;
                 this.Skin_Combox.DisplayMember = "key";
                 this.Skin_Combox.ValueMember = "value";
-                this.Skin_Combox.SelectedIndex = 0;
-                this.SavePicturePath_Text.Text = ParamLists.PhotoSavePath;
-                this.SavePicturePath_Text.ReadOnly = true;
+                if (skinList.Count > 0)
+                    this.Skin_Combox.SelectedIndex = 0;
             }
             catch{}
         }
