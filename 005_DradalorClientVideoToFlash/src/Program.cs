@@ -161,8 +161,9 @@ namespace Dradalor.Client.VideoToFlash
                     Directory.CreateDirectory(ParamLists.PhotoSavePath);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Information");
             }
 
             NativeMethods.SetInstallPath(Application.StartupPath);
