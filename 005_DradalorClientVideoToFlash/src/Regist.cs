@@ -10,6 +10,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 using CustControls;
 using ProjectInfoManager;
 using PublicUntility;
@@ -44,12 +45,20 @@ namespace Dradalor.Client.VideoToFlash
         /// </summary>
         public bool isLoad = false;
 
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         public Regist()
         {
             InitializeComponent();
             LORMETO.FaceManager.FaceOption.LoadFaceForControl(this);
             this.SetControlParent();
-            this.Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
+            IntPtr hIcon = ParamLists.ExtractIcon(0, Application.ExecutablePath, 0);
+            using (Icon extracted = Icon.FromHandle(hIcon))
+            {
+                this.Icon = (Icon)extracted.Clone();
+            }
+            DestroyIcon(hIcon);
         }
 
         private void Regist_Load(object sender, EventArgs e)
@@ -169,6 +178,7 @@ namespace Dradalor.Client.VideoToFlash
                         {
                             objMainForm.UpdateTitleMiddle();
                             this.Close();
+                            objMainForm.Show();
                         }
                         else
                         {
