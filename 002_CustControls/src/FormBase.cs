@@ -84,10 +84,9 @@ namespace CustControls
         {
             switch (m.Msg)
             {
-                case 5:
+                case WM_SIZE:
                     {
-                        int wParam = m.WParam.ToInt32();
-                        if (wParam == 0)
+                        if (m.WParam.ToInt32() == 0)
                         {
                             double opacity = 0.0;
                             Form form = null;
@@ -116,9 +115,8 @@ namespace CustControls
                 // Capture is released first so that Windows, not this control, tracks the mouse
                 // during the move.
                 ApiFunction.ReleaseCapture();
-                Control hwndControl = this.TopLevelControl;
                 // Sent to the top-level control, so an embedded FormBase drags its host window.
-                ApiFunction.SendMessage(hwndControl.Handle, WindowsMessage.WM_SYSCOMMAND, 0xf012, 0);
+                ApiFunction.SendMessage(this.TopLevelControl.Handle, WindowsMessage.WM_SYSCOMMAND, 0xf012, 0);
             }
         }
         protected override CreateParams CreateParams
@@ -126,12 +124,10 @@ namespace CustControls
             get
             {
                 CreateParams createParams = base.CreateParams;
-                // 0x20B0000 is WS_CLIPCHILDREN, WS_SYSMENU, WS_MINIMIZEBOX and WS_MAXIMIZEBOX from
-                // the constants above, ORed into the base style.
-                createParams.Style = createParams.Style | 0x20B0000;
+                createParams.Style = createParams.Style | WS_CLIPCHILDREN | WS_SYSMENU | WS_MINIMIZEBOX | WS_MAXIMIZEBOX;
                 // Assigned rather than ORed, so any class styles from the base class are replaced
                 // by CS_DBLCLKS alone.
-                createParams.ClassStyle = 8;
+                createParams.ClassStyle = CS_DBLCLKS;
                 return createParams;
             }
         }
