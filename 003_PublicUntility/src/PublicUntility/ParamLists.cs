@@ -782,9 +782,9 @@ namespace PublicUntility
                                 int adFontR = item.FontR;
                                 R = adFontR.ToString();
                                 int adFontG = item.FontG;
-                                B = adFontG.ToString();
+                                G = adFontG.ToString();
                                 int adFontB = item.FontB;
-                                G = adFontB.ToString();
+                                B = adFontB.ToString();
                                 int adFontSize = item.FontSize;
                                 fontsize = adFontSize.ToString();
                                 fontstyle = item.FontStyle.ToString();
@@ -794,7 +794,7 @@ namespace PublicUntility
                                 {
                                     xe2.SetAttribute("type", "text");
                                     xe2.SetAttribute("fontname", fontname);
-                                    xe2.SetAttribute("fontcolor", "0x" + Get16ColorByRGB(R, B, G));
+                                    xe2.SetAttribute("fontcolor", "0x" + Get16ColorByRGB(R, G, B));
                                     xe2.SetAttribute("fontsize", fontsize.ToString());
                                     xe2.SetAttribute("fontStyle", fontstyle.ToString());
                                     xe2.SetAttribute("filepath", System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Convert(System.Text.Encoding.Default,
@@ -886,9 +886,9 @@ namespace PublicUntility
                         Int32 overlayFontR = (Int32)OverlayAdOptions[0].FontR;
                         R = overlayFontR.ToString();
                         Int32 overlayFontG = (Int32)OverlayAdOptions[0].FontG;
-                        B = overlayFontG.ToString();
-                        Int32 overlayFontB = (Int32)OverlayAdOptions[0].FontB;
-                        G = overlayFontB.ToString();
+                        G = overlayFontG.ToString();
+                        Int32 overlayFontB = OverlayAdOptions[0].FontB;
+                        B = overlayFontB.ToString();
                         Int32 overlayFontSize = (Int32)OverlayAdOptions[0].FontSize;
                         fontsize = overlayFontSize.ToString();
                         fontstyle = OverlayAdOptions[0].FontStyle.ToString();
@@ -901,7 +901,7 @@ namespace PublicUntility
                       System.Text.Encoding.Unicode, System.Text.Encoding.Default.GetBytes(filepath))));
                     xe2_1.SetAttribute("type", "text");
                     xe2_1.SetAttribute("fontname", fontname);
-                    xe2_1.SetAttribute("fontcolor", "0x" + Get16ColorByRGB(R, B, G));
+                    xe2_1.SetAttribute("fontcolor", "0x" + Get16ColorByRGB(R, G, B));
                     xe2_1.SetAttribute("fontsize", fontsize.ToString());
                     xe2_1.SetAttribute("fontStyle", fontstyle.ToString());
                 }
