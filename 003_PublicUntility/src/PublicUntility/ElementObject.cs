@@ -306,8 +306,8 @@ namespace PublicUntility
         private Image GetPicBmpT(RElement EImage)
         {
 
-            Bitmap TempB =(Bitmap) PicArray[ElementPicType  - 1];
-            Bitmap TempC= (Bitmap)KiCut(TempB, EImage.left, EImage.Top, EImage.Width, EImage.Height);
+            Bitmap TempB = PicArray[ElementPicType  - 1];
+            Bitmap TempC= KiCut(TempB, EImage.left, EImage.Top, EImage.Width, EImage.Height);
 
             return TempC;
 

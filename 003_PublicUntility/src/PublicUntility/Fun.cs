@@ -83,25 +83,25 @@ namespace PublicUntility
             graphPoint.Add(new Point(pWidth, 5));
             // The bottom corners are square: the outline goes to (pWidth,pHeight), then to
             // (0,pHeight), and AddPolygon closes it back to (0,5).
-            graphPoint.Add(new Point((int)pWidth, (int)pHeight));
-            graphPoint.Add(new Point((int)pWidth, (int)pHeight));
-            graphPoint.Add(new Point((int)pWidth, (int)pHeight));
-            graphPoint.Add(new Point((int)pWidth, (int)pHeight));
-            graphPoint.Add(new Point((int)pWidth, (int)pHeight));
-            graphPoint.Add(new Point((int)pWidth, (int)pHeight));
-            graphPoint.Add(new Point((int)pWidth, (int)pHeight));
-            graphPoint.Add(new Point((int)pWidth, (int)pHeight));
-            graphPoint.Add(new Point((int)pWidth, (int)pHeight));
-            graphPoint.Add(new Point(0, (int)pHeight));
-            graphPoint.Add(new Point(0, (int)pHeight));
-            graphPoint.Add(new Point(0, (int)pHeight));
-            graphPoint.Add(new Point(0, (int)pHeight));
-            graphPoint.Add(new Point(0, (int)pHeight));
-            graphPoint.Add(new Point(0, (int)pHeight));
-            graphPoint.Add(new Point(0, (int)pHeight));
-            graphPoint.Add(new Point(0, (int)pHeight));
+            graphPoint.Add(new Point(pWidth, pHeight));
+            graphPoint.Add(new Point(pWidth, pHeight));
+            graphPoint.Add(new Point(pWidth, pHeight));
+            graphPoint.Add(new Point(pWidth, pHeight));
+            graphPoint.Add(new Point(pWidth, pHeight));
+            graphPoint.Add(new Point(pWidth, pHeight));
+            graphPoint.Add(new Point(pWidth, pHeight));
+            graphPoint.Add(new Point(pWidth, pHeight));
+            graphPoint.Add(new Point(pWidth, pHeight));
+            graphPoint.Add(new Point(0, pHeight));
+            graphPoint.Add(new Point(0, pHeight));
+            graphPoint.Add(new Point(0, pHeight));
+            graphPoint.Add(new Point(0, pHeight));
+            graphPoint.Add(new Point(0, pHeight));
+            graphPoint.Add(new Point(0, pHeight));
+            graphPoint.Add(new Point(0, pHeight));
+            graphPoint.Add(new Point(0, pHeight));
 
-            graphPoint.Add(new Point(0, (int)pHeight));
+            graphPoint.Add(new Point(0, pHeight));
 
             Point[] arrPoint = graphPoint.ToArray();
 

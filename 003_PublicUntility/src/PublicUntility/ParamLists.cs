@@ -853,7 +853,7 @@ namespace PublicUntility
                     {
                         if (OverlayAdOptions[0].Caption != "")
                         {
-                            System.Int32 overlayPosition = (Int32)OverlayAdOptions[0].Position;
+                            System.Int32 overlayPosition = OverlayAdOptions[0].Position;
                             position = int.Parse(overlayPosition.ToString());
                             xe2_1.SetAttribute("duration", returnFullTimes(OverlayAdOptions[0].Duration));
                         }
@@ -872,24 +872,24 @@ namespace PublicUntility
                         isfadeout = overlayFadeOut.ToString();
                         flvoptions = OverlayAdOptions[0].Options.ToString();
                         origin = OverlayAdOptions[0].Origin.ToString();
-                        Int32 overlayOffsetTop = (Int32)OverlayAdOptions[0].Offsettop;
+                        Int32 overlayOffsetTop = OverlayAdOptions[0].Offsettop;
                         offsettop = overlayOffsetTop.ToString();
-                        Int32 overlayOffsetLeft = (Int32)OverlayAdOptions[0].OffsetLeft;
+                        Int32 overlayOffsetLeft = OverlayAdOptions[0].OffsetLeft;
                         offsetleft = overlayOffsetLeft.ToString();
-                        Int32 overlayWidth = (Int32)OverlayAdOptions[0].Width;
+                        Int32 overlayWidth = OverlayAdOptions[0].Width;
                         width = overlayWidth.ToString();
                         int overlayHeight = OverlayAdOptions[0].Height;
                         height = overlayHeight.ToString();
-                        Int32 overlayTransparency = (Int32)OverlayAdOptions[0].Transparency;
+                        Int32 overlayTransparency = OverlayAdOptions[0].Transparency;
                         transparency = overlayTransparency.ToString();
                         fontname = OverlayAdOptions[0].FontName;
-                        Int32 overlayFontR = (Int32)OverlayAdOptions[0].FontR;
+                        Int32 overlayFontR = OverlayAdOptions[0].FontR;
                         R = overlayFontR.ToString();
-                        Int32 overlayFontG = (Int32)OverlayAdOptions[0].FontG;
+                        Int32 overlayFontG = OverlayAdOptions[0].FontG;
                         G = overlayFontG.ToString();
                         Int32 overlayFontB = OverlayAdOptions[0].FontB;
                         B = overlayFontB.ToString();
-                        Int32 overlayFontSize = (Int32)OverlayAdOptions[0].FontSize;
+                        Int32 overlayFontSize = OverlayAdOptions[0].FontSize;
                         fontsize = overlayFontSize.ToString();
                         fontstyle = OverlayAdOptions[0].FontStyle.ToString();
                     }
@@ -1164,7 +1164,7 @@ namespace PublicUntility
                         MediaItem _mediaitem = listitem[ij];
                         _mediaitem.FileName = TrimString(_mediaitem.FileName, Encoding.Unicode.GetByteCount(listitem[ij].FileName));
                         //Move the pointer
-                        IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt64() + _mediaitem.Cbsize * ii);
+                        IntPtr pTemp = new IntPtr(_pMediaItemsArray.ToInt64() + _mediaitem.Cbsize * ii);
                         //First item of data transfer, and then out of the CLR memory structure, in the heap of unmanaged memory block
                         Marshal.StructureToPtr(_mediaitem, pTemp, false);
                     }
@@ -1199,7 +1199,7 @@ namespace PublicUntility
                 cropW = CropPan.Width;
                 cropH = CropPan.Height;
             }
-            int i = NativeMethods.VideoPlayer((IntPtr)_pMediaItemsArray,
+            int i = NativeMethods.VideoPlayer(_pMediaItemsArray,
                 PlayerPan.Handle, PlayerPan.Width, PlayerPan.Height, _mediaItemsArrayNum,
                 cropPtr, cropW, cropH);
             if (i == 0)
@@ -1305,7 +1305,7 @@ namespace PublicUntility
         public static MediaItem getItem(int ArrayIndex)
         {
             MediaItem mc;
-            IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt64() + Marshal.SizeOf(typeof(MediaItem)) * ArrayIndex);
+            IntPtr pTemp = new IntPtr(_pMediaItemsArray.ToInt64() + Marshal.SizeOf(typeof(MediaItem)) * ArrayIndex);
             mc = (MediaItem)Marshal.PtrToStructure(pTemp, typeof(MediaItem));
             return mc;
         }
@@ -1320,7 +1320,7 @@ namespace PublicUntility
                 {
                     continue;
                 }
-                IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt64() + Marshal.SizeOf(typeof(MediaItem)) * i);
+                IntPtr pTemp = new IntPtr(_pMediaItemsArray.ToInt64() + Marshal.SizeOf(typeof(MediaItem)) * i);
                 MediaItem mc = (MediaItem)Marshal.PtrToStructure(pTemp, typeof(MediaItem));
                 mediaItem.MediaStartPos = mc.MediaStartPos;
                 mediaItem.MediaEndPos = mc.MediaEndPos;
@@ -1363,7 +1363,7 @@ namespace PublicUntility
                 {
                     continue;
                 }
-                IntPtr pTemp = new IntPtr(((IntPtr)_pMediaItemsArray).ToInt64() + Marshal.SizeOf(typeof(MediaItem)) * i);
+                IntPtr pTemp = new IntPtr(_pMediaItemsArray.ToInt64() + Marshal.SizeOf(typeof(MediaItem)) * i);
                 MediaItem mc = (MediaItem)Marshal.PtrToStructure(pTemp, typeof(MediaItem));
                 mediaItem.MediaStartPos = mc.MediaStartPos;
                 mediaItem.MediaEndPos = mc.MediaEndPos;
