@@ -649,7 +649,7 @@ namespace PublicUntility
                 foreach (FileInfo tempFile in fileInfo)
                 {
                     string PicName = Path.GetFileNameWithoutExtension(tempFile.Name);
-                    if (panduanStrIsNum(PicName) && Path.GetExtension(tempFile.Name).ToLower() == "." + pictureExtension)
+                    if (IsAllDigits(PicName) && Path.GetExtension(tempFile.Name).ToLower() == "." + pictureExtension)
                     {
                         temp.Add(PicName);
                     }
@@ -685,7 +685,7 @@ namespace PublicUntility
         /// </summary>
         /// <param name="s">The string</param>
         /// <returns></returns>
-        private static bool panduanStrIsNum(string s)
+        private static bool IsAllDigits(string s)
         {
             bool ss = true;
             char[] ch = s.ToCharArray();

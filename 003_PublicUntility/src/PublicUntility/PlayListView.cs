@@ -379,9 +379,7 @@ namespace PublicUntility
                     // onto the head items.
                     this.SortItems((Control)null);
 
-                    #region 改动
                     this.UpdateTotalTime();
-                    #endregion
                 }
 
                 // Items get a fixed width of 532 when the scrollbar shows and 553 when it does
