@@ -314,7 +314,7 @@ namespace PublicUntility
 
         }
 
-        private System.Drawing.Bitmap GetPicBmp(Int32 ENormal)//根据区块获取区块取得图片图片
+        private System.Drawing.Bitmap GetPicBmp(Int32 state)//根据区块获取区块取得图片图片
         {
             if (ElementPicType < 1)
             {
@@ -335,7 +335,7 @@ namespace PublicUntility
                     iMove = ElementPos.Height;
                 }
 
-                Bitmap TempC = KiCut(TempB, EImage.left, EImage.Top + ENormal * iMove, EImage.Width, iMove);
+                Bitmap TempC = KiCut(TempB, EImage.left, EImage.Top + state * iMove, EImage.Width, iMove);
                 return TempC;
             }
             else
@@ -350,12 +350,12 @@ namespace PublicUntility
                     iMove = ElementPos.Width;
                 }
 
-                Bitmap TempC = KiCut(TempB, EImage.left + ENormal * iMove, EImage.Top, iMove, EImage.Height);
+                Bitmap TempC = KiCut(TempB, EImage.left + state * iMove, EImage.Top, iMove, EImage.Height);
                 return TempC;
             }
         }
 
-        private System.Drawing.Bitmap GetPicBmp(Int32 ENormal, RElement Eimage)//根据区块获取区块取得图片图片
+        private System.Drawing.Bitmap GetPicBmp(Int32 state, RElement Eimage)//根据区块获取区块取得图片图片
         {
             System.Drawing.Bitmap TempB = PicArray[ElementPicType - 1];
             //分成4部分
@@ -373,7 +373,7 @@ namespace PublicUntility
                 }
                 System.Drawing.Bitmap TempC;
                 
-                KiCut(out TempC, TempB, Eimage.left, Eimage.Top + ENormal * iMove, Eimage.Width, iMove);
+                KiCut(out TempC, TempB, Eimage.left, Eimage.Top + state * iMove, Eimage.Width, iMove);
                 return TempC;
             }
             else
@@ -389,7 +389,7 @@ namespace PublicUntility
                 }
                 System.Drawing.Bitmap TempC;
                 
-                KiCut(out TempC, TempB, Eimage.left + ENormal * iMove, Eimage.Top, iMove, Eimage.Height);
+                KiCut(out TempC, TempB, Eimage.left + state * iMove, Eimage.Top, iMove, Eimage.Height);
                 return TempC;
             }
         }
