@@ -234,16 +234,16 @@ namespace PublicUntility
         {
             PictureBox pbTemp = new PictureBox();
             pbTemp.Size = ElementImgSize;
-            int lenth = 0;
+            int count = 0;
             // Counts the existing items, so the new picture takes the next free slot.
             foreach (PictureBox ss in _imageList)
             {
-                lenth++;
+                count++;
             }
             // Slot n starts at n × (width + spacing) + spacing; with width 80 and spacing 2 the
             // third picture (n = 2) lands at x = 166. Every item is assumed to share
             // ElementImgSize's width.
-            int setTempLocationX = lenth * (pbTemp.Width + ElementSpacing) + ElementSpacing;
+            int setTempLocationX = count * (pbTemp.Width + ElementSpacing) + ElementSpacing;
             pbTemp.Location = new Point(setTempLocationX, 0);
             pbTemp.Click += pbTemp_Click;
             pbTemp.BackColor = Color.Black;
@@ -265,10 +265,10 @@ namespace PublicUntility
             // Loads the file and scales it to the element size; the thumbnail is a separate image,
             // so the source can be disposed at once. The abort callback always returns false.
             Bitmap source = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(fileName)));   // through a stream: on Mono GDI+ does not map the "\" in paths
-            Image targenImage = source.GetThumbnailImage(ElementImgSize.Width, ElementImgSize.Height,
+            Image thumbnail = source.GetThumbnailImage(ElementImgSize.Width, ElementImgSize.Height,
                                                      () => { return false; }, IntPtr.Zero);
             source.Dispose();
-            AddImage(targenImage);
+            AddImage(thumbnail);
         }
 
         /// <summary>

@@ -246,13 +246,13 @@ namespace PublicUntility
         /// Get the background image playlist, bundled in controlImage
         /// </summary>
         /// <param name="imageFilePath">The image path</param>
-        /// <param name="Top">The first coordinate of the region in the original image</param>
-        /// <param name="Left">The second coordinate of the region in the original image</param>
+        /// <param name="left">The left edge of the region in the original image</param>
+        /// <param name="top">The top edge of the region in the original image</param>
         /// <param name="imageWidth">The width of the image or region of the original image width</param>
         /// <param name="imageHeight">The height of the image or region of the original image height</param>
         /// <param name="type">Object Collection(e.g.:"Default,MouseEnter,MouseDown,Selected")</param>
         /// <returns></returns>
-        public static ControlImage GetPlayListItemBackgroundImage(string imageFilePath, int Top, int Left, int imageWidth, int imageHeight,
+        public static ControlImage GetPlayListItemBackgroundImage(string imageFilePath, int left, int top, int imageWidth, int imageHeight,
             bool isVer, string[] type)
         {
             ControlImage controlImage = new ControlImage();
@@ -264,7 +264,7 @@ namespace PublicUntility
                 Graphics gra = Graphics.FromImage(desBitmap);
                 lock (image)
                 {
-                    gra.DrawImage(image, new Rectangle(0, 0, imageWidth, imageHeight), new Rectangle(Top, Left, imageWidth, imageHeight), GraphicsUnit.Pixel);
+                    gra.DrawImage(image, new Rectangle(0, 0, imageWidth, imageHeight), new Rectangle(left, top, imageWidth, imageHeight), GraphicsUnit.Pixel);
                 }
                 gra.Dispose();
                 Bitmap[] bitMap = new Bitmap[type.Length];

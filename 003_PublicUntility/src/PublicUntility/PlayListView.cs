@@ -466,7 +466,7 @@ namespace PublicUntility
             }
         }
 
-        void ChangeWidth(List<Control> contrls)
+        void ChangeWidth(List<Control> controls)
         {
             int width = 0;
             if (this._itemsHeight < this.Height)//没有滚动条
@@ -478,7 +478,7 @@ namespace PublicUntility
                 width = _itemsWidth_scrollVisible;
             }
             //遍历所有控件重新设定宽度
-            foreach (Control control in contrls)
+            foreach (Control control in controls)
             {
                 if (control.Visible && control.Width != width)
                 {
@@ -1057,7 +1057,7 @@ namespace PublicUntility
 
                 if (playerListItem != null)
                 {
-                    bool hasScorll = this.VerticalScroll.Visible;
+                    bool hadScrollBar = this.VerticalScroll.Visible;
 
                     playerListItem.Visible = true;
                     add = false;
@@ -1068,7 +1068,7 @@ namespace PublicUntility
                     this.SortItems(type, model, (Control)null);
                     // Only when adding the head made the scrollbar appear are the single items
                     // narrowed to 532.
-                    if (hasScorll != this.VerticalScroll.Visible)
+                    if (hadScrollBar != this.VerticalScroll.Visible)
                     {
                         foreach (PlayListItem item in ItemsList)
                         {
@@ -1101,7 +1101,7 @@ namespace PublicUntility
             {
                 int sum = 0;
                 PlayListItem pli = null;
-                bool hasScorll = this.VerticalScroll.Visible;
+                bool hadScrollBar = this.VerticalScroll.Visible;
                 foreach (PlayListItem item in ItemsList)
                 {
                     if (item.Tag.ToString() == ffPlayer.Video_State.Single.ToString())
@@ -1132,7 +1132,7 @@ namespace PublicUntility
 
                 // Runs when hiding the heads changed scrollbar visibility; the single items are
                 // then widened to 553.
-                if (hasScorll != this.VerticalScroll.Visible)
+                if (hadScrollBar != this.VerticalScroll.Visible)
                 {
                     foreach (PlayListItem item in ItemsList)
                     {
