@@ -77,23 +77,17 @@ namespace LORMETO.MessagePro
                 }
                 if (adItem.StartTime != null)
                 {
-                    if (adItem.StartTime != null)
+                    if (DateTime.Now < adItem.StartTime.Value)
                     {
-                        if (DateTime.Now < adItem.StartTime.Value)
-                        {
-                            return status;
-                        }
+                        return status;
                     }
                 }
 
                 if (adItem.EndTime!= null)
                 {
-                    if (adItem.EndTime!= null)
+                    if (DateTime.Now > adItem.EndTime.Value)
                     {
-                        if (DateTime.Now > adItem.EndTime.Value)
-                        {
-                            return status;
-                        }
+                        return status;
                     }
                 }
                 if (adItem.VersionType == 1 && !_isFree)
@@ -135,7 +129,7 @@ namespace LORMETO.MessagePro
         private bool checkADCycle(CycleTypes cycle, DateTime? lastTime)
         {
             bool result = false;
-            if (cycle == CycleTypes.NONE || lastTime == null || lastTime == null)
+            if (cycle == CycleTypes.NONE || lastTime == null)
             {
                 result = true;
             }
@@ -246,7 +240,7 @@ namespace LORMETO.MessagePro
 
                 adItem = tempItem;
                 adItem.AdName = nameAttr.Value;
-                adItem.Status = (statusAttr.Value == "1") ? true : false;
+                adItem.Status = statusAttr.Value == "1";
             }
             return adItem;
         }

@@ -26,7 +26,7 @@ namespace LORMETO.MessagePro
 
         public static bool WriteRegValueString(RegistryKey root, string path, string name,string value)
         {
-            bool result = false ; ;
+            bool result = false;
             try
             {
                 RegistryKey rk = root.OpenSubKey(path, true);
