@@ -454,8 +454,8 @@ namespace Dradalor.Client.VideoToFlash
             EffectSaturation_Track.MaxValue = 400;
 
             Volume_Track.Tag = "Volume";
-            Volume_Track.MaxValue = 300;
-            Volume_Track.Value = 100;
+            Volume_Track.MaxValue = PublicUntility.ffPlayer.MaxVolume;
+            Volume_Track.Value = PublicUntility.ffPlayer.DefaultVolume;
 
             VolumeFadeIn_Track.Tag = "FadeIn_length";
             VolumeFadeIn_Track.MaxValue = 1000;
@@ -473,7 +473,7 @@ namespace Dradalor.Client.VideoToFlash
             TranFadeOut_Track.MaxValue = 1000;
             TranFadeOut_Track.Value = 0;
 
-            Transparency_Track.Value = 128;
+            Transparency_Track.Value = PublicUntility.ffPlayer.DefaultTransparency;
             EffectDepth_Track.MaxValue = 400;
             EffectDepth_Track.Value = PublicUntility.ffPlayer.DefaultDepthValue*10;
 

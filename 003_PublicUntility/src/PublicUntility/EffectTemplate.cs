@@ -109,7 +109,7 @@ namespace PublicUntility
         {
 
             /// TCHAR[64]
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = NativeConstants.MAX_VF_NAME)]
             public string m_Name;
 
             /// GUID

@@ -566,7 +566,7 @@ namespace PublicUntility
             _watermarkInfo.water_W = mediaItem.CropW / 4;
             _watermarkInfo.water_X = (mediaItem.CropW - _watermarkInfo.water_W) / 2;
             _watermarkInfo.water_Y = (mediaItem.CropH - _watermarkInfo.water_H) / 2;
-            _watermarkInfo.transparency = 128;
+            _watermarkInfo.transparency = ffPlayer.DefaultTransparency;
             TextInfo fontinfo = _watermarkInfo.fontInfo;
             fontinfo.fontColor = (uint)Color.White.ToArgb();
             fontinfo.fontName = "Arial";

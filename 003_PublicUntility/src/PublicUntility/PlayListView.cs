@@ -584,7 +584,7 @@ namespace PublicUntility
                 waterMarkInfo.water_W = mediaItem.CropW / 4;
                 waterMarkInfo.water_X = (mediaItem.CropW - waterMarkInfo.water_W) / 2;
                 waterMarkInfo.water_Y = (mediaItem.CropH - waterMarkInfo.water_H) / 2;
-                waterMarkInfo.transparency = 128;
+                waterMarkInfo.transparency = ffPlayer.DefaultTransparency;
 
                 // The font settings are read, changed and written back into the watermark before
                 // the watermark is written back into the media item.

@@ -479,7 +479,7 @@ namespace PublicUntility
         {
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
             public string imagePath;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 2048)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = Max_WaterText)]
             public string waterText;
             public TextInfo fontInfo;
 
