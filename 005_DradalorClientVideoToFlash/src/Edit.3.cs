@@ -184,7 +184,7 @@ namespace Dradalor.Client.VideoToFlash
             switch (m.Msg)
             {
                 case WM_SIZE:
-                    int index = ((IntPtr)m.WParam).ToInt32();
+                    int index = m.WParam.ToInt32();
                     if (index == 0)
                     {
                         Opacity = 0;
@@ -589,16 +589,16 @@ namespace Dradalor.Client.VideoToFlash
                 {
                     separatorIndex = temp.Length;
                 }
-                TitleLab.Text = temp.Substring(0, separatorIndex) + ": " + _items[ImgPreList.SelectedIndex + this.offset].VideoOutName;
+                TitleLab.Text = temp.Substring(0, separatorIndex) + ": " + _items[ImgPreList.SelectedIndex + offset].VideoOutName;
                 Graphics gs = CreateGraphics();
-                int offset = 0;
-                while (gs.MeasureString(TitleLab.Text.Substring(0, TitleLab.Text.Length - offset), TitleLab.Font).Width > 130f)
+                int cut = 0;
+                while (gs.MeasureString(TitleLab.Text.Substring(0, TitleLab.Text.Length - cut), TitleLab.Font).Width > 130f)
                 {
-                    offset++;
+                    cut++;
                 }
                 gs.Dispose();
 
-                TitleLab.Text = TitleLab.Text.Substring(0, TitleLab.Text.Length - offset) + (offset > 0 ? ".." : "");
+                TitleLab.Text = TitleLab.Text.Substring(0, TitleLab.Text.Length - cut) + (cut > 0 ? ".." : "");
             }
         }
     }
