@@ -244,7 +244,7 @@ namespace Dradalor.Client.VideoToFlash
             System.Runtime.InteropServices.Marshal.StructureToPtr(this.videoCurrUsedPlayOption, PlayerOptionIntPtr, false);
             if (this.ptrInsertHead != IntPtr.Zero)
             {
-                if ((int)this.videoCurrUsedGenerateOption.swfType == 2)//如果是无展示，其他的地方都不应该进来，先赋值为空，赋值为空的话code会出错，故单独判断一下
+                if (this.videoCurrUsedGenerateOption.swfType == 2)//如果是无展示，其他的地方都不应该进来，先赋值为空，赋值为空的话code会出错，故单独判断一下
                 {
                     this.videoCurrUsedHeadOption.FilePath = "";
                 }
@@ -252,7 +252,7 @@ namespace Dradalor.Client.VideoToFlash
             }
             if (this.ptrInsertTail != IntPtr.Zero)
             {
-                if ((int)this.videoCurrUsedGenerateOption.swfType == 2)
+                if (this.videoCurrUsedGenerateOption.swfType == 2)
                 {
                     this.videoCurrUsedTailOption.FilePath = "";
                 }
@@ -384,12 +384,12 @@ namespace Dradalor.Client.VideoToFlash
         /// </summary>
         private void CheckVideoWidthAndHeight()
         {
-            UpdateNumbericUpDown(Height_NumUpDown);
-            UpdateNumbericUpDown(Width_NumeUpDown);
+            UpdateNumericUpDown(Height_NumUpDown);
+            UpdateNumericUpDown(Width_NumeUpDown);
 
         }
 
-        private void UpdateNumbericUpDown(NumericUpDown con)
+        private void UpdateNumericUpDown(NumericUpDown con)
         {
             string checkValue = con.Text;
             decimal value = con.Value;

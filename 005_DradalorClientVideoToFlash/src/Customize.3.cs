@@ -125,7 +125,7 @@ namespace Dradalor.Client.VideoToFlash
         {
             try {
                 //获取已加载的flvMeida文件对应的dutation,
-                defalutFlvMediaLength = (int)(ParamLists.defalutFlvMediaInfo.m_Duration / 1000000);
+                defalutFlvMediaLength = (int)(ParamLists.defalutFlvMediaInfo.m_Duration / NativeConstants.AV_TIME_BASE);
 
                 #region 初始化相关的option
                 isClose = false;
@@ -419,7 +419,6 @@ namespace Dradalor.Client.VideoToFlash
             _shockwaveFlash.Visible = false;
             (sender as System.Windows.Forms.Timer).Stop();
         }
-        #region This Region Has Modified.
         private void Next_IB_Click(object sender, EventArgs e)
         {
             if (StepChanged() == false)
@@ -470,6 +469,5 @@ namespace Dradalor.Client.VideoToFlash
             }
 
         }
-        #endregion
     }
 }

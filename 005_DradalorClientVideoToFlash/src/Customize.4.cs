@@ -256,7 +256,7 @@ namespace Dradalor.Client.VideoToFlash
                     if (null != objJS)
                     {
                         string[] sp = objJS.ToString().Split(',');
-                        //check the shiTu is isText or isBitMap.
+                        //check whether the overlay is text or an image.
                         if (isText)
                         {
                             videoCurrUsedDecorateOption.FilePath = this.Decorate_Text_TextBox.Text;

@@ -171,7 +171,7 @@ namespace Dradalor.Client.VideoToFlash
                 if (System.IO.File.Exists(PublicUntility.ParamLists.DefaultFlvVideo))
                 {
                     string thumbnail = PublicUntility.ParamLists.ThumbnailPath + "\\" + DateTime.Now.ToString("yyyyMMddhhmmssffff") + ".png";
-                    IntPtr ptrdata = ptrdata = new IntPtr();
+                    IntPtr ptrdata = new IntPtr();
                     String strFIn = PublicUntility.ParamLists.TrimString(PublicUntility.ParamLists.DefaultFlvVideo, Encoding.Unicode.GetByteCount(PublicUntility.ParamLists.DefaultFlvVideo));
                     IntPtr ptrInput = Marshal.StringToHGlobalUni(strFIn);
                     IntPtr ptrTHPath = Marshal.StringToHGlobalUni(thumbnail);
@@ -181,7 +181,7 @@ namespace Dradalor.Client.VideoToFlash
                     if (nresult == 0)
                     {
                         MediaInfo minfo = (MediaInfo)(Marshal.PtrToStructure(ptrdata, typeof(MediaInfo)));
-                        itemTime = (int)(minfo.m_Duration / 1000000);//时间 转成秒
+                        itemTime = (int)(minfo.m_Duration / NativeConstants.AV_TIME_BASE);//时间 转成秒
                     }
 
                 }
