@@ -15,7 +15,7 @@ intptr_t SendMessage(void *hwnd, int32_t msg, int32_t wparam, intptr_t lparam)
     return 0;
 }
 
-/* Edit.5.cs re-applies bounds that WinForms has already set: TRUE. */
+/* Edit.Watermark.cs re-applies bounds that WinForms has already set: TRUE. */
 int32_t SetWindowPos(void *hwnd, void *after, int32_t x, int32_t y, int32_t cx, int32_t cy, int32_t flags)
 {
     (void)hwnd; (void)after; (void)x; (void)y; (void)cx; (void)cy; (void)flags;
