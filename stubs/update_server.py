@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # Stand-in for the vendor's update server at ReleaseInfo.UpgradeURL, asked by SysUp.NeedUpdate (and by
 # LORMETO.Update.exe for the package); it serves a version and a package from this machine only.
-"""Protocol (see 005_DradalorClientVideoToFlash/src/SysUp.cs):
+"""Protocol (see Dradalor.Client.VideoToFlash/src/SysUp.cs):
   GET <any path ending in />   -> <Update><Version>V</Version><File>NAME</File><MD5>AB-CD-...</MD5></Update>
   GET <that path>NAME          -> the package's bytes
 The MD5 is written as the program's ParamLists.GetMD5 writes it (upper-case hex pairs joined by '-').

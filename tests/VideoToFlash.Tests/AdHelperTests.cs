@@ -11,7 +11,7 @@ namespace VideoToFlash.Tests
     public class AdHelperTests
     {
         /// <summary>
-        /// The caller's part, as in 004_LORMETOMessagePro/README.md: raises Trigger when a conversion has finished.
+        /// The caller's part, as in LORMETO.MessagePro/README.md: raises Trigger when a conversion has finished.
         /// </summary>
         class ConvertEvents : IAdControl
         {
