@@ -377,8 +377,8 @@ namespace Dradalor.Client.VideoToFlash
                                     basePath[i] = overlayOptions.FilePath;
                                 }
 
-                                double ovachange = overlayOptions.Width * 1.2;
-                                overlayOptions.Width = (int)Math.Round(decimal.Parse(ovachange.ToString()), 0);
+                                double scaledWidth = overlayOptions.Width * 1.2;
+                                overlayOptions.Width = (int)Math.Round(decimal.Parse(scaledWidth.ToString()), 0);
 
                                 if (opts.swfType == 2)
                                 {
@@ -495,8 +495,8 @@ namespace Dradalor.Client.VideoToFlash
                                     basePath[0] = overlayOptions.FilePath;
                                 }
 
-                                double ovachange = overlayOptions.Width * 1.2;
-                                overlayOptions.Width = (int)Math.Round(decimal.Parse(ovachange.ToString()), 0);
+                                double scaledWidth = overlayOptions.Width * 1.2;
+                                overlayOptions.Width = (int)Math.Round(decimal.Parse(scaledWidth.ToString()), 0);
 
                                 Marshal.StructureToPtr(overlayOptions, overlayOption, false);
                             }
@@ -648,13 +648,13 @@ namespace Dradalor.Client.VideoToFlash
                                 {
                                     break;
                                 }
-                                FPMUIMediaOption mediaoptionsss = (FPMUIMediaOption)Marshal.PtrToStructure(groupoptions.MediaOptions[i], typeof(FPMUIMediaOption));
+                                FPMUIMediaOption mediaOption = (FPMUIMediaOption)Marshal.PtrToStructure(groupoptions.MediaOptions[i], typeof(FPMUIMediaOption));
                                 IntPtr insertAdOptionsU = IntPtr.Zero; //上面 广告
                                 IntPtr insertAdOptionsD = IntPtr.Zero; //下面 广告
                                 IntPtr overlayOptionsPtr = IntPtr.Zero;
                                 if (opts.swfType == 1)
                                 {
-                                    Dictionary<IntPtr, FPMUIInsertAdOption> inserttypeU = ParamLists.GetInsertOptionList(mediaoptionsss.InsertAdOptions, out insertAdOptionsU, out insertAdOptionsD);
+                                    Dictionary<IntPtr, FPMUIInsertAdOption> inserttypeU = ParamLists.GetInsertOptionList(mediaOption.InsertAdOptions, out insertAdOptionsU, out insertAdOptionsD);
                                     if (insertAdOptionsU != IntPtr.Zero)
                                     {
                                         FPMUIInsertAdOption insertAdOptionss = inserttypeU[insertAdOptionsU];
@@ -675,7 +675,7 @@ namespace Dradalor.Client.VideoToFlash
                                         }
                                     }
                                 }
-                                Dictionary<IntPtr, FPMUIOverlayADOption> overtypeU = ParamLists.GetOverlayAdOptionDic(mediaoptionsss.OverlayAdOptions, out overlayOptionsPtr);
+                                Dictionary<IntPtr, FPMUIOverlayADOption> overtypeU = ParamLists.GetOverlayAdOptionDic(mediaOption.OverlayAdOptions, out overlayOptionsPtr);
                                 if (overlayOptionsPtr != IntPtr.Zero)
                                 {
                                     FPMUIOverlayADOption overlayOptions = overtypeU[overlayOptionsPtr];
@@ -780,13 +780,13 @@ namespace Dradalor.Client.VideoToFlash
                             {
                                 break;
                             } 
-                            FPMUIMediaOption mediaoptionsss = (FPMUIMediaOption)Marshal.PtrToStructure(groupoptions.MediaOptions[i], typeof(FPMUIMediaOption));
+                            FPMUIMediaOption mediaOption = (FPMUIMediaOption)Marshal.PtrToStructure(groupoptions.MediaOptions[i], typeof(FPMUIMediaOption));
                             IntPtr insertAdOptionsU = IntPtr.Zero; //上面 广告
                             IntPtr insertAdOptionsD = IntPtr.Zero; //下面 广告
                             IntPtr overlayOptionsPtr = IntPtr.Zero;
                             if (opts.swfType == 1)
                             {
-                                Dictionary<IntPtr, FPMUIInsertAdOption> inserttypeU = ParamLists.GetInsertOptionList(mediaoptionsss.InsertAdOptions, out insertAdOptionsU, out insertAdOptionsD);
+                                Dictionary<IntPtr, FPMUIInsertAdOption> inserttypeU = ParamLists.GetInsertOptionList(mediaOption.InsertAdOptions, out insertAdOptionsU, out insertAdOptionsD);
                                 if (insertAdOptionsU != IntPtr.Zero)
                                 {
                                     FPMUIInsertAdOption insertAdOptionss = inserttypeU[insertAdOptionsU];
@@ -807,7 +807,7 @@ namespace Dradalor.Client.VideoToFlash
                                     }
                                 }
                             }
-                            Dictionary<IntPtr, FPMUIOverlayADOption> overtypeU = ParamLists.GetOverlayAdOptionDic(mediaoptionsss.OverlayAdOptions, out overlayOptionsPtr);
+                            Dictionary<IntPtr, FPMUIOverlayADOption> overtypeU = ParamLists.GetOverlayAdOptionDic(mediaOption.OverlayAdOptions, out overlayOptionsPtr);
                             if (overlayOptionsPtr != IntPtr.Zero)
                             {
                                 FPMUIOverlayADOption overlayOptions = overtypeU[overlayOptionsPtr];
@@ -1150,12 +1150,12 @@ namespace Dradalor.Client.VideoToFlash
                     this.BeginInvoke(new DelegChangeDataState(ChangeDataState), FilePath, state);
                     return;
                 }
-                DataRow[] dad = this.dsData.Tables["dtList"].Select("FilesName='" + (FilePath ?? "").Replace("'", "''") + "'");
-                if (dad.Length != 0)
+                DataRow[] rows = this.dsData.Tables["dtList"].Select("FilesName='" + (FilePath ?? "").Replace("'", "''") + "'");
+                if (rows.Length != 0)
                 {
-                    dad[0].BeginEdit();
-                    dad[0]["ConvertState"] = state;
-                    dad[0].EndEdit();
+                    rows[0].BeginEdit();
+                    rows[0]["ConvertState"] = state;
+                    rows[0].EndEdit();
                 }
             }
             catch

@@ -102,8 +102,8 @@ namespace Dradalor.Client.VideoToFlash
                     object obj3 = this.webBrowser.Document?.InvokeScript("getObjInfo", null);
                     if (obj3 != null)
                     {
-                        string[] fiji = obj3.ToString().Split(new char[] { ',' });
-                        this.SetImage(this.Decorate_Image_TextBox.Text, fiji[0], fiji[1], fiji[2], fiji[3], fiji[4], this.webBrowser.Width.ToString(), this.webBrowser.Height.ToString());
+                        string[] objInfo = obj3.ToString().Split(new char[] { ',' });
+                        this.SetImage(this.Decorate_Image_TextBox.Text, objInfo[0], objInfo[1], objInfo[2], objInfo[3], objInfo[4], this.webBrowser.Width.ToString(), this.webBrowser.Height.ToString());
                     }
                     else
                     {

@@ -440,8 +440,8 @@ namespace Dradalor.Client.VideoToFlash
                                     Tail_Describevt_TextBox.BackColor = Tail_BackGroundColor_IB.SetColor = Color.FromArgb(videoCurrUsedTailOption.BackgroundR,videoCurrUsedTailOption.BackgroundG,videoCurrUsedTailOption.BackgroundB);
                                     Tail_Content_Color_IB.SetColor = Tail_Describevt_TextBox.ForeColor = Color.FromArgb(videoCurrUsedTailOption.FontR, videoCurrUsedTailOption.FontG, videoCurrUsedTailOption.FontB);
                                     Tail_Describevt_TextBox.Text = videoCurrUsedTailOption.FilePath;
-                                    FontStyle fs111 = videoCurrUsedTailOption.FontStyle.ToString() == "Bold" ? FontStyle.Bold : videoCurrUsedTailOption.FontStyle.ToString() == "Italic" ? FontStyle.Italic : videoCurrUsedTailOption.FontStyle.ToString() == "Regular" ? FontStyle.Regular : videoCurrUsedTailOption.FontStyle.ToString() == "Strikeout" ? FontStyle.Strikeout : videoCurrUsedTailOption.FontStyle.ToString() == "Underline" ? FontStyle.Underline : FontStyle.Bold;
-                                    lbl_DecorateVisible.Font = new Font(videoCurrUsedTailOption.FontName == "" ? "Arial" : videoCurrUsedTailOption.FontName, videoCurrUsedTailOption.FontSize == 0 ? 10 : videoCurrUsedTailOption.FontSize, fs111);
+                                    FontStyle style = videoCurrUsedTailOption.FontStyle.ToString() == "Bold" ? FontStyle.Bold : videoCurrUsedTailOption.FontStyle.ToString() == "Italic" ? FontStyle.Italic : videoCurrUsedTailOption.FontStyle.ToString() == "Regular" ? FontStyle.Regular : videoCurrUsedTailOption.FontStyle.ToString() == "Strikeout" ? FontStyle.Strikeout : videoCurrUsedTailOption.FontStyle.ToString() == "Underline" ? FontStyle.Underline : FontStyle.Bold;
+                                    lbl_DecorateVisible.Font = new Font(videoCurrUsedTailOption.FontName == "" ? "Arial" : videoCurrUsedTailOption.FontName, videoCurrUsedTailOption.FontSize == 0 ? 10 : videoCurrUsedTailOption.FontSize, style);
                                 }
                                 Tail_Duration_TextBox.Text = videoCurrUsedTailOption.Duration.ToString();
                             }
@@ -597,8 +597,8 @@ namespace Dradalor.Client.VideoToFlash
                                     Decorate_Image_TextBox.ReadOnly = false;
                                     Decorate_Image_TextBox.Text = "";
                                     Decorate_Image_TextBox.ReadOnly = true;
-                                    FontStyle fs111 = videoCurrUsedDecorateOption.FontStyle.ToString() == "Bold" ? FontStyle.Bold : videoCurrUsedDecorateOption.FontStyle.ToString() == "Italic" ? FontStyle.Italic : videoCurrUsedDecorateOption.FontStyle.ToString() == "Regular" ? FontStyle.Regular : videoCurrUsedDecorateOption.FontStyle.ToString() == "Strikeout" ? FontStyle.Strikeout : videoCurrUsedDecorateOption.FontStyle.ToString() == "Underline" ? FontStyle.Underline : FontStyle.Bold;
-                                    lbl_DecorateVisible.Font = new Font(videoCurrUsedDecorateOption.FontName == "" ? "Arial" : videoCurrUsedDecorateOption.FontName, videoCurrUsedDecorateOption.FontSize == 0 ? 10 : videoCurrUsedDecorateOption.FontSize, fs111);
+                                    FontStyle style = videoCurrUsedDecorateOption.FontStyle.ToString() == "Bold" ? FontStyle.Bold : videoCurrUsedDecorateOption.FontStyle.ToString() == "Italic" ? FontStyle.Italic : videoCurrUsedDecorateOption.FontStyle.ToString() == "Regular" ? FontStyle.Regular : videoCurrUsedDecorateOption.FontStyle.ToString() == "Strikeout" ? FontStyle.Strikeout : videoCurrUsedDecorateOption.FontStyle.ToString() == "Underline" ? FontStyle.Underline : FontStyle.Bold;
+                                    lbl_DecorateVisible.Font = new Font(videoCurrUsedDecorateOption.FontName == "" ? "Arial" : videoCurrUsedDecorateOption.FontName, videoCurrUsedDecorateOption.FontSize == 0 ? 10 : videoCurrUsedDecorateOption.FontSize, style);
                                     Decorate_Text_TextBox.ForeColor = Color.FromArgb(videoCurrUsedDecorateOption.FontR, videoCurrUsedDecorateOption.FontG, videoCurrUsedDecorateOption.FontB);
                                     
                                 }

@@ -390,10 +390,10 @@ namespace Dradalor.Client.VideoToFlash
         /// <returns>If succeed,return value will be 0.</returns>
         private int PreviewSWF()
         {
-            FPMUIGroupOption groupoptionIntptrii = (FPMUIGroupOption)Marshal.PtrToStructure(groupOptionIntptr, typeof(FPMUIGroupOption));
-            groupoptionIntptrii.isPreview = 1;
+            FPMUIGroupOption groupOption = (FPMUIGroupOption)Marshal.PtrToStructure(groupOptionIntptr, typeof(FPMUIGroupOption));
+            groupOption.isPreview = 1;
             //set preview path as source templete.
-            groupoptionIntptrii.OutputFilename = ParamLists.PreviewOutPutPath + "\\" + Path.GetFileNameWithoutExtension(ParamLists.DefaultFlvVideo) + ".swf";
+            groupOption.OutputFilename = ParamLists.PreviewOutPutPath + "\\" + Path.GetFileNameWithoutExtension(ParamLists.DefaultFlvVideo) + ".swf";
             outPutFileName = Path.GetFileNameWithoutExtension(ParamLists.DefaultFlvVideo) + ".swf";
             templeteFilePath = ParamLists.PreviewOutPutPath;
 
@@ -523,16 +523,16 @@ namespace Dradalor.Client.VideoToFlash
 
             mediaOption.Height = ParamLists.defalutFlvMediaInfo.m_Height;
             mediaOption.Width = ParamLists.defalutFlvMediaInfo.m_Width;
-            Marshal.StructureToPtr(mediaOption, groupoptionIntptrii.MediaOptions[0], false);
+            Marshal.StructureToPtr(mediaOption, groupOption.MediaOptions[0], false);
 
-            Marshal.StructureToPtr(generateOption, groupoptionIntptrii.GenerateOption, false);
+            Marshal.StructureToPtr(generateOption, groupOption.GenerateOption, false);
             playerOption.Height = playerOption.Preview_window_height = ShockwaveFlash.Height;
             playerOption.Width = playerOption.Preview_window_width = ShockwaveFlash.Width;
 
-            Marshal.StructureToPtr(playerOption, groupoptionIntptrii.PlayerOption, false);
-            Marshal.StructureToPtr(groupoptionIntptrii, groupOptionIntptr, true);
+            Marshal.StructureToPtr(playerOption, groupOption.PlayerOption, false);
+            Marshal.StructureToPtr(groupOption, groupOptionIntptr, true);
 
-            ParamLists.GetMediaListXML(groupoptionIntptrii, templeteFilePath, 1, templeteFilePath);
+            ParamLists.GetMediaListXML(groupOption, templeteFilePath, 1, templeteFilePath);
             int back = NativeMethods.GetgenerateFLVPlayer(groupOptionIntptr);
             return back;
         }
