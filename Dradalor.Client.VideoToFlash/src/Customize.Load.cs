@@ -392,7 +392,7 @@ namespace Dradalor.Client.VideoToFlash
                         _shockwaveFlash.Location = webBrowser.Location;
                         _shockwaveFlash.Size = webBrowser.Size;
                     }
-                    string movieFlashPath = item.FileThumiPath;
+                    string movieFlashPath = item.FileThumbPath;
                     movieFlashPath = movieFlashPath.Remove(movieFlashPath.Length - 3);
                     movieFlashPath += "swf";
                     _shockwaveFlash.Movie = movieFlashPath;
