@@ -137,7 +137,7 @@ namespace Dradalor.Client.VideoToFlash
         {
             if (ImgPreList.SelectedIndex < 0 || ImgPreList.SelectedIndex >= _itemOptions.Count)
                 return;
-            MediaItem item = _itemOptions[ImgPreList.SelectedIndex];
+            MediaItem item = _itemOptions[ImgPreList.SelectedIndex + offset];
             WatermarkInfo watermarkInfo = item.WaterMarkInfo;
             watermarkInfo.m_RotateAngle = (watermarkInfo.m_RotateAngle + rotateAngle) % 360;
             if (changeVertical)

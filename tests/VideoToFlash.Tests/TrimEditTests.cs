@@ -289,6 +289,29 @@ namespace VideoToFlash.Tests
         }
 
         [Fact]
+        public void EditInMergeNamesTheVideoNotTheMergeHead()
+        {
+            MainForm main = OpenWithVideo(Media.Video("mrg.mp4", 2, 160, 120));
+            try
+            {
+                Ui.Click(main, "Merge_IB");
+                string title = null;
+                List<Exception> errors = EditFromMainWindow(main, edit =>
+                {
+                    title = Reach<Label>(edit, "TitleLab").Text;
+                    Click(edit, "OkBtn");
+                });
+
+                Assert.Empty(errors);
+                Assert.Equal("Edit: mrg", title);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void EditRotateEffectsAudioAndFadesThenCancelLeavesTheItem()
         {
             string second = Media.Video("edit-cancel-2.mp4", 3, 160, 120);
