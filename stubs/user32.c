@@ -28,8 +28,8 @@ int32_t ReleaseCapture(void)
     return 1;
 }
 
-/* The forms destroy the icon handle from ExtractIcon once they hold a copy of it; here that handle is a
- * libgdiplus image. TRUE when it was freed. */
+/* ParamLists.ExtractProgramIcon destroys the handle from ExtractIcon once it holds a copy; here that
+ * handle is a libgdiplus image. TRUE when it was freed. */
 int32_t DestroyIcon(void *hicon)
 {
     return GdipDisposeImage(hicon) == 0;

@@ -2,7 +2,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Dradalor.Controls;
 using LORMETO.FaceManager;
@@ -240,16 +239,8 @@ namespace Dradalor.Client.VideoToFlash
             FaceOption.LoadFaceForControl(this);
             this.BuildDate_Label.Text = "Build " + ReleaseInfo.CreateTime;
             this.Version_Label.Text = "Version " + ReleaseInfo.Version;
-            IntPtr hIcon = PublicUntility.ParamLists.ExtractIcon(0, Application.ExecutablePath, 0);
-            using (Icon tmpIcon = Icon.FromHandle(hIcon))
-            {
-                this.Icon = (Icon)tmpIcon.Clone();
-            }
-            DestroyIcon(hIcon);
+            this.Icon = PublicUntility.ParamLists.ExtractProgramIcon();
         }
-
-        [DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
         #endregion
         #region Events
 

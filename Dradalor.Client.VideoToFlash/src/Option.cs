@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CustControls;
 using PublicUntility;
@@ -20,16 +19,8 @@ namespace Dradalor.Client.VideoToFlash
             LORMETO.FaceManager.FaceOption.LoadFaceForControl(this);
             this.SetControlParent();
 
-            IntPtr hIcon = ParamLists.ExtractIcon(0, Application.ExecutablePath, 0);
-            using (Icon extracted = Icon.FromHandle(hIcon))
-            {
-                this.Icon = (Icon)extracted.Clone();
-            }
-            DestroyIcon(hIcon);
+            this.Icon = ParamLists.ExtractProgramIcon();
         }
-
-        [DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
         bool isCheck;
         #region "方法重载"
         private void Option_Load(object sender, EventArgs e)

@@ -10,7 +10,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
-using System.Runtime.InteropServices;
 using CustControls;
 using ProjectInfoManager;
 using PublicUntility;
@@ -45,20 +44,12 @@ namespace Dradalor.Client.VideoToFlash
         /// </summary>
         public bool isLoad = false;
 
-        [DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
-
         public Regist()
         {
             InitializeComponent();
             LORMETO.FaceManager.FaceOption.LoadFaceForControl(this);
             this.SetControlParent();
-            IntPtr hIcon = ParamLists.ExtractIcon(0, Application.ExecutablePath, 0);
-            using (Icon extracted = Icon.FromHandle(hIcon))
-            {
-                this.Icon = (Icon)extracted.Clone();
-            }
-            DestroyIcon(hIcon);
+            this.Icon = ParamLists.ExtractProgramIcon();
         }
 
         private void Regist_Load(object sender, EventArgs e)

@@ -187,6 +187,23 @@ namespace PublicUntility
         /// <returns></returns>
         [DllImport("shell32.dll", EntryPoint = "ExtractIcon")]
         public static extern IntPtr ExtractIcon(int hInst, string lpszExeFileName, int nIconIndex);
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+        /// <summary>
+        /// The program's icon: a copy of the one ExtractIcon gives, whose handle is destroyed then,
+        /// since Icon.FromHandle does not own it.
+        /// </summary>
+        public static Icon ExtractProgramIcon()
+        {
+            IntPtr hIcon = ExtractIcon(0, Application.ExecutablePath, 0);
+            Icon icon;
+            using (Icon extracted = Icon.FromHandle(hIcon))
+            {
+                icon = (Icon)extracted.Clone();
+            }
+            DestroyIcon(hIcon);
+            return icon;
+        }
         /// <summary>
         /// Some resolution
         /// </summary>
