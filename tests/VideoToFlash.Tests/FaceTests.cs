@@ -61,6 +61,26 @@ namespace VideoToFlash.Tests
         }
 
         [Fact]
+        public void ShapingAnotherFormWithTheSameHelperLeavesTheFirstFormsPicture()
+        {
+            UseProgramData("lang");
+            PublicUntility.Fun fun = new PublicUntility.Fun();
+            using (Form about = new Form { Name = "About" })
+            using (Form unskinned = new Form { Name = "NoSkin" })
+            using (Bitmap canvas = new Bitmap(20, 20))
+            using (Graphics graphics = Graphics.FromImage(canvas))
+            {
+                fun.SetRangFrm(about);
+                Color pixel = fun.TempBmp.GetPixel(10, 10);
+                fun.SetRangFrm(unskinned);
+                Assert.Null(fun.TempBmp);
+
+                Ui.Call(about, "OnPaint", new PaintEventArgs(graphics, new Rectangle(0, 0, 20, 20)));
+                Assert.Equal(pixel, canvas.GetPixel(10, 10));
+            }
+        }
+
+        [Fact]
         public void CaptionOfTheLanguageFileReachesTheControlItNames()
         {
             string folder = UseProgramData("lang");

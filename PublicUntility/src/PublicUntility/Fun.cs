@@ -1,10 +1,10 @@
 /*
  * Shapes and paints a form from a skin. An XML file gives the window size and a PNG with the same
  * base name gives the picture, both under skins\default in the startup folder. SetRangFrm calls
- * GetFrmSize, which loads both and crops the picture with KiCut into the shared TempBmp field;
- * SetRangFrm then resizes the form, clips it to an outline with stepped top corners and hooks
- * OnPaint to draw TempBmp. ChangLang loads a language file and FillLangInfo copies matching
- * captions onto labels.
+ * GetFrmSize, which loads both and crops the picture with KiCut into the TempBmp field;
+ * SetRangFrm then resizes the form, clips it to an outline with stepped top corners and hooks the
+ * OnPaint of a copy that keeps this TempBmp. ChangLang loads a language file and FillLangInfo
+ * copies matching captions onto labels.
  */
 using System;
 using System.Collections.Generic;
@@ -50,9 +50,9 @@ namespace PublicUntility
             sender.Height = iFrmHeight;
             sender.StartPosition = FormStartPosition.CenterScreen;
             sender.WindowState=FormWindowState.Normal;
-            // Each call subscribes another handler; the handler draws whatever TempBmp holds when
-            // the form paints.
-            sender.Paint +=new PaintEventHandler(OnPaint);
+            // Each call subscribes the handler of a copy holding this form's picture, so shaping
+            // another form with this helper leaves the form's painting as it is.
+            sender.Paint +=new PaintEventHandler(new Fun { TempBmp = TempBmp }.OnPaint);
             List<Point> graphPoint = new List<Point>();
 
             int pWidth = sender.Width;
