@@ -1158,6 +1158,8 @@ namespace PublicUntility
         public static int PlayVideo(IntPtr intPtr, List<MediaItem> listitem, Panel PlayerPan, Panel CropPan = null)
         {
             bool inexistence = false; ;
+            // The array the player was given last; it is freed once the player has the new one.
+            IntPtr playedItemsArray = _pMediaItemsArray;
             if (listitem != null)
             {
                 int ii = 0;
@@ -1191,6 +1193,8 @@ namespace PublicUntility
                     MessageBox.Show("File not found!", "Information", MessageBoxButtons.OK);
                 if (_mediaItemsArrayNum == 0)
                 {
+                    Marshal.FreeHGlobal(_pMediaItemsArray);
+                    _pMediaItemsArray = playedItemsArray;
                     return -1;
                 }
             }
@@ -1221,6 +1225,8 @@ namespace PublicUntility
                 cropPtr, cropW, cropH);
             if (i == 0)
             {
+                if (playedItemsArray != _pMediaItemsArray)
+                    Marshal.FreeHGlobal(playedItemsArray);
                 NativeMethods.SetMessageHwind(intPtr);
                 NativeMethods.SendMessage(intPtr, 1346, 0, IntPtr.Zero);
             }
