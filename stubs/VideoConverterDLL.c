@@ -553,24 +553,6 @@ int VideoConverter_Render_SetCrop(int x, int y, int w, int h)
     return 0;
 }
 
-/* The snapshot path is a pinned char[] without a NUL: it ends in "<digits>.<picture extension>". */
-static long snapshot_path_length(const uint16_t *p)
-{
-    static const char *ext[] = {"jpeg", "tiff", "png", "jpg", "bmp", "gif", "tif"};
-    for (long i = 1; i < PATH_BYTES - 6 && p[i - 1]; i++) {
-        if (p[i] != '.' || p[i - 1] < '0' || p[i - 1] > '9')
-            continue;
-        for (size_t e = 0; e < sizeof ext / sizeof *ext; e++) {
-            size_t k = 0, l = strlen(ext[e]);
-            while (k < l && (p[i + 1 + k] | 0x20) == ext[e][k])
-                k++;
-            if (k == l)
-                return i + 1 + (long)l;
-        }
-    }
-    return -1;
-}
-
 /* ParamLists.ClipPicture <- MainForm snapshot: the frame at the clock's time. */
 int VideoConverter_GetCurrentBitmap2(const uint16_t *path16)
 {
@@ -578,10 +560,9 @@ int VideoConverter_GetCurrentBitmap2(const uint16_t *path16)
     int crop[4], w = 0, h = 0, video = 0;
     const int *c = NULL;
     int64_t at = -1;
-    long n = path16 ? snapshot_path_length(path16) : -1;
-    if (n <= 0)
+    if (!path16 || !path16[0])
         return -1;
-    u16_to_utf8(path16, n, out, sizeof out, 1);
+    u16_to_utf8(path16, PATH_BYTES, out, sizeof out, 1);   /* a pinned string: it ends in a NUL */
 
     pthread_mutex_lock(&play_lock);
     int64_t pos = play_pos_locked();

@@ -685,7 +685,7 @@ namespace PublicUntility
                 }
                 unsafe
                 {
-                    fixed (char* path = PicPath.ToCharArray())
+                    fixed (char* path = PicPath)
                     {
                         NativeMethods.ClipPicture(path);
                     }
