@@ -324,9 +324,9 @@ namespace Dradalor.Client.VideoToFlash
                 webBrowser.DocumentCompleted += browser_DocumentCompleted;
                 this.Refresh();
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.ToString());
             }
         }
 
