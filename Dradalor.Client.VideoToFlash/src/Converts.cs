@@ -212,7 +212,7 @@ namespace Dradalor.Client.VideoToFlash
                         }
                         ret += this.ConvertFLV(mediaItemInfo, itemCount, outConvertParamsPtr, IntPtr.Zero, 0, 0, FormHandle, curConvertIndex, thumbnailFile);
                         
-                        if (this.listVideoItem.Count != itemCount)
+                        if (Array.Exists(this.converterItemsInfo, items => Array.Exists(items, item => !File.Exists(item.FileName))))
                         {
                             isCreate = true;
                         }
@@ -302,7 +302,7 @@ namespace Dradalor.Client.VideoToFlash
                                         fontPath[i] = insertAdOptions.FilePath;
                                         ParamLists.ResetPicture(insertAdOptions.FilePath, flvOutFile, ImageFormat.Jpeg, "");
                                         ParamLists.ResetPicture(insertAdOptions.FilePath, OutPutSwfPath, ImageFormat.Jpeg, "");
-                                        insertAdOptions.FilePath = Path.GetFileNameWithoutExtension(insertAdOptions.FilePath) + ".jpg)";
+                                        insertAdOptions.FilePath = Path.GetFileNameWithoutExtension(insertAdOptions.FilePath) + ".jpg";
                                     }
                                 }
                                 else
@@ -325,7 +325,7 @@ namespace Dradalor.Client.VideoToFlash
                                 }
                                 else
                                 {
-                                    totalVideoTime = this.listVideoItem[i].ItemConfigInfo.MediaItemInfo.MediaEndPos - this.listVideoItem[i].ItemConfigInfo.MediaItemInfo.MediaStartPos;
+                                    time = totalVideoTime = this.listVideoItem[i].ItemConfigInfo.MediaItemInfo.MediaEndPos - this.listVideoItem[i].ItemConfigInfo.MediaItemInfo.MediaStartPos;
                                 }
                                 insertadoptions1s.Position = (int)(time / 1000000) + 1;
                                 insertadoptions1s.MediaOption = mediaoptionsPtr;
@@ -1064,7 +1064,10 @@ namespace Dradalor.Client.VideoToFlash
                     Marshal.StructureToPtr(mediaInfoArr[i][j], curPos, false);
                     sum++;
                 }
+                if (totalVideoTime >= upTime)
+                    break;
             }
+            mediaCount = sum;
             listVideoTime.Add(Video_State.Merge.ToString(), totalVideoTime);
             return mediaItemInfo;
         }

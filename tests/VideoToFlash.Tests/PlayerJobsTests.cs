@@ -207,6 +207,43 @@ namespace VideoToFlash.Tests
         }
 
         [Fact]
+        public void ConvertSlideWithAdsNamesThePicturesCopyAndPutsEachTextAfterItsVideo()
+        {
+            Add(Media.Video("slide-ads-a.mp4", 1, 160, 120), Media.Video("slide-ads-b.mp4", 3, 160, 120));
+            Ui.Click(main, "Slide_IB");
+            // The player inside the SWF, a picture before each video and a text after it, as Customize sets them
+            string picture = Path.Combine(output, "banner.png");
+            Directory.CreateDirectory(output);
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(32, 32))
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            Ui.Call(main, "GetSWFModelByFilePath", ParamLists.video_State.ToString());
+            FPMUIGroupOption group = ParamLists.dicVideoGroupOption[ParamLists.video_State.ToString()];
+            FPMUIGenerateOption generate = (FPMUIGenerateOption)System.Runtime.InteropServices.Marshal.PtrToStructure(group.GenerateOption, typeof(FPMUIGenerateOption));
+            generate.swfType = 1;
+            System.Runtime.InteropServices.Marshal.StructureToPtr(generate, group.GenerateOption, false);
+            foreach (string[] fileTypeAndPath in new[] { new[] { "3", picture }, new[] { "4", "Thanks" } })
+            {
+                IntPtr ad = IntPtr.Zero;
+                NativeMethods.CreateInsertADOption(group.MediaOptions[0], ref ad);
+                FPMUIInsertAdOption option = (FPMUIInsertAdOption)System.Runtime.InteropServices.Marshal.PtrToStructure(ad, typeof(FPMUIInsertAdOption));
+                option.FileType = int.Parse(fileTypeAndPath[0]);
+                option.FilePath = fileTypeAndPath[1];
+                option.Position = option.FileType == 3 ? 0 : 1;
+                System.Runtime.InteropServices.Marshal.StructureToPtr(option, ad, false);
+            }
+
+            Convert(ParamLists.video_State.ToString());
+
+            // The SWF holds the player, made in the working folder beside the picture's copy
+            string work = Directory.GetDirectories(Path.Combine(ParamLists.PreviewOutPutPath, "Convert")).OrderBy(Directory.GetLastWriteTime).Last();
+            Assert.True(File.Exists(Path.Combine(work, "banner.jpg")));
+            System.Xml.XmlDocument cfg = new System.Xml.XmlDocument();
+            cfg.Load(Path.Combine(work, "cfg.xml"));
+            Assert.Equal(new[] { "banner.jpg", "banner.jpg" }, cfg.SelectNodes("//advert[@kind='head']/@FilePath").Cast<System.Xml.XmlNode>().Select(a => a.Value));
+            Assert.Equal(new[] { "2", "4" }, cfg.SelectNodes("//advert[@kind='tail']/@Position").Cast<System.Xml.XmlNode>().Select(a => a.Value));
+        }
+
+        [Fact]
         public void PreviewWritesThePlayerIntoThePreviewFolderAndLoadsItInTheFlashControl()
         {
             Add(Media.Video("preview.mp4", 1, 160, 120), Media.Video("preview-b.mp4", 1, 160, 120));

@@ -111,11 +111,37 @@ namespace VideoToFlash.Tests
                 Assert.Equal(expected, item.MediaTimespans.Select(s => new[] { s.StartTime, s.EndTime }).ToArray());
                 Assert.Equal(expected, Play(main, 2).Select(Span).ToArray());
                 Assert.Equal(expected, ConvertItems(item).Select(Span).ToArray());
+
+                // In a Merge the two spans are two clips of the one FLV, not a missing file
+                Ui.Click(main, "Merge_IB");
+                Ui.ConvertUnregistered(main);
+                string flv = Path.Combine(Directory.GetDirectories(ParamLists.ConvertPath, "Merge_*").Max(), "Merge.flv");
+                Assert.Equal(1.8, Seconds(flv), 1);
             }
             finally
             {
                 main.Dispose();
             }
+        }
+
+        [Fact]
+        public void MergePastTheFrameLimitCutsTheClipThatReachesItAndHandsOnNoMore()
+        {
+            MediaInfo info = new MediaInfo { m_Duration = 1500000, m_AudioStreamInfo = new AudioStremInfo[99] };
+            MediaItem clip = ParamLists.GetMediaItem(Media.Video("limit.mp4", 1, 160, 120), info, "");
+            MediaItem[][] groups = { new[] { clip, clip, clip }, new[] { clip } };
+            // 16000 frames at 8000 frames a second: 2 s
+            object[] args = { groups, new ConvertOption { frame_num = 1, frame_den = 8000 }, 0 };
+            using (Converts converts = new Converts())
+            {
+                System.Reflection.MethodInfo method = typeof(Converts).GetMethod("GetMediaItemsPtr",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+                    new[] { typeof(MediaItem[][]), typeof(ConvertOption), typeof(int).MakeByRefType() }, null);
+                IntPtr ptr = (IntPtr)method.Invoke(converts, args);
+                Marshal.FreeHGlobal(ptr);
+            }
+            Assert.Equal(2, args[2]);
+            Assert.Equal(new[] { 1500000L, 500000L }, groups[0].Take(2).Select(m => m.MediaEndPos - m.MediaStartPos));
         }
 
         [Fact]
