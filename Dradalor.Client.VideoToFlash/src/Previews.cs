@@ -472,6 +472,15 @@ namespace Dradalor.Client.VideoToFlash
 
                     playerOption.PlayerSkinPath = "Player_" + tempPlayerPanelName;
                 }
+                else
+                {
+                    if (!File.Exists(templeteFilePath + @"\asset\skin\" + "Player_Christmas.swf"))
+                    {
+                        File.Copy(ParamLists.PlayerPanelResoucePath + @"\" + "Christmas.swf", templeteFilePath + @"\asset\skin\" + "Player_Christmas.swf");
+                    }
+
+                    playerOption.PlayerSkinPath = "Player_Christmas.swf";
+                }
             }
             else
             {
@@ -484,6 +493,7 @@ namespace Dradalor.Client.VideoToFlash
                         this.Close();
                     }));
                 }
+                return -1;
             }
             mediaOption.MediaFilename = ParamLists.DefaultFlvVideo;
             mediaOption.ImageFilename = ParamLists.DefaultFlvPic;

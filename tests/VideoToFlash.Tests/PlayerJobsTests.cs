@@ -267,14 +267,22 @@ namespace VideoToFlash.Tests
                     List.SelectedItem = List.ItemsList.Where(i => i.Tag.ToString() == ParamLists.video_State.ToString()).ElementAt(step % modes.Length == 1 ? 1 : 0);
                     Ui.Click(main, "Preview_IB");
                 }
+                // A player skin whose file is gone: the preview plays in the Christmas player
+                IntPtr player = ParamLists.dicVideoGroupOption[ParamLists.video_State.ToString()].PlayerOption;
+                FPMUIPlayerOption options = (FPMUIPlayerOption)System.Runtime.InteropServices.Marshal.PtrToStructure(player, typeof(FPMUIPlayerOption));
+                options.PlayerSkinPath = "Player_Gone.swf";
+                System.Runtime.InteropServices.Marshal.StructureToPtr(options, player, false);
+                Ui.Click(main, "Preview_IB");
                 Assert.True(user.Messages.Count == 0, string.Join(" | ", user.Messages));
             }
-            Assert.Equal(12, movies.Count);
+            Assert.Equal(13, movies.Count);
             Assert.All(movies, movie => Assert.EndsWith("dradalorVtoF.swf?config=cfg.xml", movie));
             foreach (string file in new[] { "dradalorVtoF.swf", "cfg.xml", "medialist.xml", "dradalorVtoF.html", "swfobject.js" })
                 Assert.True(File.Exists(Path.Combine(ParamLists.PreviewOutPutPath, file)), file);
             System.Xml.XmlDocument cfg = new System.Xml.XmlDocument();
             cfg.Load(Path.Combine(ParamLists.PreviewOutPutPath, "cfg.xml"));
+            Assert.Equal("Player_Christmas.swf", cfg.SelectSingleNode("//player/@PlayerSkinPath").Value);
+            Assert.True(File.Exists(Path.Combine(ParamLists.PreviewOutPutPath, "asset", "skin", "Player_Christmas.swf")));
             System.Xml.XmlElement media = (System.Xml.XmlElement)cfg.SelectSingleNode("//playitem");
             Assert.Equal(ParamLists.defalutFlvMediaInfo.m_Width + "x" + ParamLists.defalutFlvMediaInfo.m_Height,
                 media.GetAttribute("Width") + "x" + media.GetAttribute("Height"));
