@@ -2,8 +2,8 @@
  * A progress bar the user can drag, drawn from images or flat colors. Value is the committed
  * position and ValueTemp the shown one: while the left button is held, mouse moves change only
  * ValueTemp, and release raises DragValueChanged with it before committing it to Value, which
- * raises ValueChanged. SetElementOffset runs on load and whenever the knob image changes; it
- * derives side and top margins from the knob image or the control height, and these fix
+ * raises ValueChanged. SetElementOffset runs on load, on resize and whenever the knob image
+ * changes; it derives side and top margins from the knob image or the control height, and these fix
  * ProgressWidth and ProgressHeight. BtnRectangleChanged then centers the knob over ValueTemp's
  * share of that width, and the knob picture is chosen from ValueBtnImages by enabled, pressed and
  * hover state. Value and MaxValue are long, as the player's times in microseconds are; the
@@ -22,8 +22,8 @@ namespace CustControls
         public ImageProcessBar()
         {
             DoubleBuffered = true;
-            // A resize only re-places the knob. The margins and ProgressWidth are recomputed by
-            // SetElementOffset, not here.
+            // A resize recomputes the margins and ProgressWidth, then re-places the knob.
+            SizeChanged += delegate { SetElementOffset(); };
             SizeChanged += new EventHandler(BtnRectangleChanged);
             Height = 14;
             Width = 100;

@@ -90,6 +90,13 @@ namespace VideoToFlash.Tests
             bar.Release(-500);
             Assert.Equal(0L, dragged);
             Assert.Equal(0L, bar.Value);
+
+            // Widened, as a window's layout does: a drag over a sixth of the new track moves a sixth of the range
+            bar.Size = new Size(200, 14);
+            bar.Press(100);
+            bar.Move(100 + 31);
+            bar.Release(100 + 31);
+            Assert.Equal(2000000000L, bar.Value);
         }
 
         class TestCheck : NewCheckButton
