@@ -1018,10 +1018,8 @@ namespace Dradalor.Client.VideoToFlash
             int totalSize = 0;
             IntPtr mediaItemInfo = IntPtr.Zero;
             int eachMediaInfoSize = Marshal.SizeOf(typeof(MediaItem));
-            mediaCount = 0;
             for (int i = 0; i < mediaInfoArr.Length; i++)
             {
-                mediaCount = mediaCount + mediaInfoArr[i].Length;
                 totalSize += eachMediaInfoSize * mediaInfoArr[i].Length;
             }
 
@@ -1035,7 +1033,6 @@ namespace Dradalor.Client.VideoToFlash
                 {
                     if (!File.Exists(mediaInfoArr[i][j].FileName))
                     {
-                        mediaCount = mediaCount - 1;
                         continue;
                     }
                     if (j != 0)
